@@ -192,6 +192,14 @@ namespace Banquet
 		}
 	}
 
+	/// <summary>
+	/// The rebuild worker. It ends the progress loop by setting threadresponse.
+	/// </summary>
+	private void updatethread()
+	{
+		threadresponse=true;
+	}
+
 	private void accessoriesOpenItemMasterToolStripMenuItem_Click(object sender, System.EventArgs e)
 	{
 		frmassessries frm=new frmassessries();

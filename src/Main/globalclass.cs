@@ -1,0 +1,7 @@
+namespace Main
+{
+    /// <summary>Shared state holder of the support library; global.glc keeps one instance.</summary>
+    public class globalclass
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Banquet.Report
+{
+    public class RERP_Customer_List : ReportClass
+    {
+    }
+}

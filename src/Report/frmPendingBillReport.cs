@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Banquet.Report
+{
+    public partial class frmPendingBillReport : Form
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Banquet
+{
+    public partial class frmCompanyMaster : Form
+    {
+    }
+}
