@@ -22,8 +22,9 @@ psql_pg -c "select 1 from pg_roles where rolname='banquet'" | grep -q 1 || psql_
 [ "$fresh" = --fresh ] && psql_pg -c "drop database if exists $db with (force)"
 if ! psql_pg -c "select 1 from pg_database where datname='$db'" | grep -q 1; then
   psql_pg -c "create database $db owner banquet"
-  for f in stubs/SqlServer/compat.sql db/schema.sql db/procedures.sql db/seed.sql; do
-    PGPASSWORD=banquet psql -v ON_ERROR_STOP=1 -q -h 127.0.0.1 -U banquet -d "$db" -f "$root/$f" >/dev/null
+  dbdir=${BANQUET_DB_DIR:-$root/db}
+  for f in "$root/stubs/SqlServer/compat.sql" "$dbdir/schema.sql" "$dbdir/procedures.sql" "$dbdir/seed.sql"; do
+    PGPASSWORD=banquet psql -v ON_ERROR_STOP=1 -q -h 127.0.0.1 -U banquet -d "$db" -f "$f" >/dev/null
   done
 fi
 if ! { [ -f "$run/sqlserver.pid" ] && kill -0 "$(cat "$run/sqlserver.pid")" 2>/dev/null; }; then

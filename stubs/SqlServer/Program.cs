@@ -169,7 +169,8 @@ sealed class Session(TcpClient client, int pgPort)
                 // Output parameters come back as RETURNVALUE tokens from the same-named columns of the one row.
                 try
                 {
-                    var (cols, rows, _) = Query(call);
+                    var (found, rows, _) = Query(call);
+                    var cols = found ?? [];
                     w.U8(0x79).I32(0);
                     for (int i = 0; i < ps.Count; i++)
                     {
