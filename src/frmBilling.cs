@@ -184,8 +184,9 @@ namespace Banquet
         /// </summary>
         private int taxcount = 0;
         /// <summary>
-        /// Set to true only by fillbilldetail, and only when a saved bill row is found. btnok_Click
-        /// reads it to call UPDATEBILL with the existing bill number instead of INSBILL.
+        /// Set to true only by fillbilldetail, and only when a saved bill row is found; cleared by
+        /// cmdNew_Click and at the start of each loader. btnok_Click reads it to call UPDATEBILL
+        /// with the existing bill number instead of INSBILL.
         /// </summary>
         private bool BOLEDIT = false;
         private IContainer components = null;
@@ -573,6 +574,8 @@ namespace Banquet
         /// </summary>
         private void cmdNew_Click(object sender, EventArgs e)
         {
+            BOLEDIT = false;
+            lblResNo.Text = "";
             lblBillNo.Text = global.FindNextRefNo("Bill_No");
             txtGuestID.Text = "";
             lblGuestName.Text = "";
@@ -627,6 +630,7 @@ namespace Banquet
         /// </summary>
         private void fillfpdetail()
         {
+            BOLEDIT = false;
             SqlCommand selectCommand = new SqlCommand();
             DataSet dataset = new DataSet();
             SqlDataAdapter tranAdapter = new SqlDataAdapter("select * from POS_BNQ_TRAN where REF_NO=@RefNo and TRN_TYP='R'", global.conn);
@@ -740,6 +744,7 @@ namespace Banquet
         /// </summary>
         private void fillbilldetail()
         {
+            BOLEDIT = false;
             SqlCommand selectCommand = new SqlCommand();
             DataSet dataset = new DataSet();
             SqlDataAdapter tranAdapter = new SqlDataAdapter("select * from POS_BNQ_TRAN where REF_NO=@RefNo and TRN_TYP='B'", global.conn);
@@ -983,7 +988,7 @@ namespace Banquet
                 if (txtpaxdiscper.Text == "")
                     num1 = 0.0;
                 else
-                    num1 = Convert.ToDouble(txtpaxamtdisc.Text);
+                    num1 = Convert.ToDouble(txtpaxdiscper.Text);
                 // An empty percent box counts as zero discount.
                 if (txtvenediscper.Text == "")
                     num2 = 0.0;

@@ -187,7 +187,7 @@ namespace Banquet
             string strtrnnum = (Convert.ToInt32(strtrnuimasktmp.Substring(intpos)) + 1).ToString();
             if (strnum.Length > strtrnnum.Length)
             {
-                strtrnnum = strtrnnum.PadLeft(strnum.Length - strtrnnum.Length, '0');
+                strtrnnum = strtrnnum.PadLeft(strnum.Length - 1, '0');
             }
             returnval = returnval + strtrnnum;
             return returnval;
@@ -1453,7 +1453,7 @@ namespace Banquet
                 string strbarccodenum = Convert.ToInt32(strbarccodetmp.Substring(intpos)).ToString();
                 if (strnum.Length > strbarccodenum.Length)
                 {
-                    strbarccodenum = strbarccodenum.PadLeft(strnum.Length - strbarccodenum.Length, '0');
+                    strbarccodenum = strbarccodenum.PadLeft(strnum.Length - 1, '0');
                 }
                 strrefno = strrefno + strbarccodenum;
                 return strrefno;

@@ -188,12 +188,11 @@ namespace Banquet.Report
                         CrystalDecisions.CrystalReports.Engine.ReportDocument doc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                         doc = new RERP_Customer_List();
 
-                        // Both flag conditions sit in the join's ON clause, so every POS_Guest row
-                        // is listed. Rows that fail them only get a null City.
+                        // Only guests are listed; a guest without a city row gets a null City.
                         if (optid.Checked == true)
-                            adap = new SqlDataAdapter("SELECT a.ID,GuestName,Phone,Email,Address_Line1 +' '+ Address_Line2 as Address,b.City from POS_Guest a left outer join POS_Geography b on a.city=b.ID and b.flag='T' and a.Flag='B'  order by a.ID ", global.conn);
+                            adap = new SqlDataAdapter("SELECT a.ID,GuestName,Phone,Email,Address_Line1 +' '+ Address_Line2 as Address,b.City from POS_Guest a left outer join POS_Geography b on a.city=b.ID and b.flag='T' where a.Flag='B'  order by a.ID ", global.conn);
                         else
-                            adap = new SqlDataAdapter("SELECT a.ID,GuestName,Phone,Email,Address_Line1 +' '+ Address_Line2 as Address,b.City from POS_Guest a left outer join POS_Geography b on a.city=b.ID and b.flag='T' and a.Flag='B'  order by GuestName ", global.conn);
+                            adap = new SqlDataAdapter("SELECT a.ID,GuestName,Phone,Email,Address_Line1 +' '+ Address_Line2 as Address,b.City from POS_Guest a left outer join POS_Geography b on a.city=b.ID and b.flag='T' where a.Flag='B'  order by GuestName ", global.conn);
                         // SetDataSource(ds) binds tables by name, so this table name has to stay
                         // in step with the report's table.
                         adap.Fill(ds, "ITEMLIST");

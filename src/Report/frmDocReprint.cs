@@ -297,7 +297,7 @@ namespace Banquet.Report
 
 
 
-                adap = new SqlDataAdapter("SELECT REF_No,DT,b.GuestName,c.F_Name,b.Address_Line1+b.Address_Line2 as Address,b.Phone,b.email,b.State,b.GSTIN_NO,a.Remark1,a.INCH,a.Discount,a.Total FROM POS_BNQ_TRAN a, POS_Guest b,POS_BNQ_Function_MSt c where  a.GuestID=b.ID  and a.Fun_Code=c.F_Code  and a.REF_No='" + refno + "' and TRN_TYP='B'", @global.conn);
+                adap = new SqlDataAdapter("SELECT REF_No,DT,b.GuestName,c.F_Name,b.Address_Line1+' '+b.Address_Line2 as Address,b.Phone,b.email,b.State,b.GSTIN_NO,a.Remark1,a.INCH,a.Discount,a.Total FROM POS_BNQ_TRAN a, POS_Guest b,POS_BNQ_Function_MSt c where  a.GuestID=b.ID  and a.Fun_Code=c.F_Code  and a.REF_No='" + refno + "' and TRN_TYP='B'", @global.conn);
                 adap.Fill(dspos, "bnqtransaction");
                 foreach (DataRow dr in dspos.Tables[0].Rows)
                 {

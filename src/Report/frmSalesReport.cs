@@ -99,7 +99,7 @@ namespace Banquet.Report
             else if (rpflag == "E")
             {
                 lblCaption.Text = "Function Enquiry Report";
-                this.Text = "Function Booking Report";
+                this.Text = "Function Enquiry Report";
                 groupBox1.Visible = true;
                 groupBox2.Visible = true;
                 panel1.Visible = true;
