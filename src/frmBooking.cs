@@ -1,8 +1,10 @@
-using System.Windows.Forms;
-
 namespace Banquet
 {
-    public partial class frmBooking : Form
+    /// <summary>Event booking: the prospectus screen for TRN_TYP 'R', with its four note lines.</summary>
+    public class frmBooking : frmenquary
     {
+        public frmBooking() : base("R")
+        {
+        }
     }
 }
