@@ -126,7 +126,20 @@ namespace Banquet
             cbo.DisplayMember = display;
             cbo.ValueMember = value;
             cbo.DataSource = global.GetDataset(sql, "tbl").Tables[0];
-            cbo.SelectedIndex = -1;
+            Clear(cbo);
+        }
+
+        /// <summary>
+        /// Empties the boxes. Under Mono the first -1 on a bound box that had a value only moves it
+        /// back to row 0, so it is set twice.
+        /// </summary>
+        private static void Clear(params ComboBox[] boxes)
+        {
+            foreach (ComboBox cbo in boxes)
+            {
+                cbo.SelectedIndex = -1;
+                cbo.SelectedIndex = -1;
+            }
         }
 
         private void bindincharge()
@@ -158,11 +171,11 @@ namespace Banquet
             lblDocNo.Text = global.FindNextRefNo(Series);
             txtGuestID.Text = lblGuestName.Text = txtremark.Text = "";
             txtnote1.Text = txtnote2.Text = txtnote3.Text = txtnote4.Text = "";
-            cbofunction.SelectedIndex = cbomenu.SelectedIndex = cboincharge.SelectedIndex = cbostatus.SelectedIndex = -1;
+            Clear(cbofunction, cbomenu, cboincharge, cbostatus, cbopaxtax);
             grdvenue.Rows.Clear();
             grdacc.Rows.Clear();
             grdopen.Rows.Clear();
-            foreach (DataRow row in global.GetDataset("select Pax_TaxStru from POS_BNQ_Config", "tbl").Tables[0].Rows)
+            foreach (DataRow row in global.GetDataset("select Pax_TaxStru from POS_BNQ_Config where Pax_TaxStru<>''", "tbl").Tables[0].Rows)
                 cbopaxtax.SelectedValue = row["Pax_TaxStru"].ToString();
         }
 
@@ -284,7 +297,7 @@ namespace Banquet
                 grdvenue.Rows.Add(cbovenue.Text, dtpfundate.Value.ToString("dd/MM/yyyy"), dtpfromtime.Value.ToString("HH:mm"), dtptotime.Value.ToString("HH:mm"),
                     "Delete", txtVenueRate.Text, cbovenue.SelectedValue, cbovenuetax.SelectedValue, "", 0, txtnofpax.Text, txtpaxcharge.Text,
                     cbopaxtax.SelectedValue, 0);
-                cbovenue.SelectedIndex = -1;
+                Clear(cbovenue);
                 txtVenueRate.Text = txtnofpax.Text = txtpaxcharge.Text = "";
             }
         }
