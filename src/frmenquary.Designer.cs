@@ -66,7 +66,7 @@ namespace Banquet
             lblCaption.Font = new Font("Engravers MT", 11.25F, FontStyle.Bold | FontStyle.Underline);
             lblCaption.Location = new Point(1, -1);
             lblCaption.Name = "lblCaption";
-            lblCaption.Size = new Size(1014, 23);
+            lblCaption.Size = new Size(1000, 23);
             lblCaption.Text = "Function Prospectus";
             lblCaption.TextAlign = ContentAlignment.MiddleCenter;
             Field(label1, "Ref No.", 48); Field(label2, "Date", 78); Field(label3, "Guest", 107); Field(label5, "Function", 137);
@@ -132,7 +132,7 @@ namespace Banquet
             panel2.Controls.Add(btnok);
             panel2.Controls.Add(cmdNew);
             panel2.Controls.Add(cmdClose);
-            panel2.Location = new Point(12, 500);
+            panel2.Location = new Point(12, 560);
             panel2.Name = "panel2";
             panel2.Size = new Size(490, 46);
             Command(btnok, "btnok", "Save", 3); btnok.Click += btnok_Click;
@@ -144,7 +144,7 @@ namespace Banquet
             tabControl1.Controls.Add(OpenItem);
             tabControl1.Location = new Point(508, 47);
             tabControl1.Name = "tabControl1";
-            tabControl1.Size = new Size(505, 500);
+            tabControl1.Size = new Size(495, 560);
             Venue.Name = "Venue";
             Venue.Text = "*****Venue*****";
             Venue.Paint += page_Paint;
@@ -194,16 +194,16 @@ namespace Banquet
             Add(btnopenadd, "btnopenadd", 80); btnopenadd.Click += btnopenadd_Click;
             Grid(grdopen, "grdopen", 125, "Open Item:170", "Qty:60", "Rate:80", "Amount:90", "Delete:60", "OpenCode", "OpenTaxStru", "ORemark", "ODisc");
             // form
-            AutoScaleDimensions = new SizeF(7F, 17F);
-            AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(1016, 560);
+            ClientSize = new Size(1000, 700);
             Controls.AddRange(new Control[] { lblCaption, label1, lblDocNo, btnDocHelp, label2, dtpDate, label3, txtGuestID, btnguesthelp,
                 btnguestnew, lblGuestName, label5, cbofunction, label13, cbomenu, label43, cboincharge, btnincnew, label14, cbostatus,
                 label6, txtremark, lblNotes, txtnote1, txtnote2, txtnote3, txtnote4, panel2, tabControl1 });
             Font = new Font("Segoe UI", 9.75F);
             Name = "frmenquary";
             Text = "Function Prospectus";
-            WindowState = FormWindowState.Maximized;
+            // Not maximized: global.ResizeAllMdi scales a normal form to the main window's area.
+            StartPosition = FormStartPosition.Manual;
+            Location = new Point(0, 0);
             Load += frmenquary_Load;
             Paint += frmenquary_Paint;
             ((System.ComponentModel.ISupportInitialize)grdvenue).EndInit();
@@ -266,7 +266,7 @@ namespace Banquet
             grid.Name = name;
             grid.RowHeadersWidth = 20;
             grid.RowTemplate.ReadOnly = true;
-            grid.Size = new Size(490, 465 - y);
+            grid.Size = new Size(480, 520 - y);
             grid.CellContentClick += grid_CellContentClick;
             foreach (string column in columns)
             {

@@ -247,9 +247,10 @@ namespace Banquet
             }
         }
 
-        /// <summary>The master's rate and tax structure become the defaults of the line.</summary>
+        /// <summary>The master's rate and tax structure become the defaults of the line; no item, no rate.</summary>
         protected void cbovenue_SelectedIndexChanged(object sender, EventArgs e)
         {
+            txtVenueRate.Text = "";
             foreach (DataRow row in Lookup("select V_Rate,TaxStru from POS_BNQ_VENUE_MST where V_CODE=@Key", cbovenue.SelectedValue).Rows)
             {
                 txtVenueRate.Text = row["V_Rate"].ToString();
@@ -259,6 +260,7 @@ namespace Banquet
 
         protected void cboaccessories_SelectedIndexChanged(object sender, EventArgs e)
         {
+            txtaccrate.Text = "";
             foreach (DataRow row in Lookup("select A_Rate,TaxStru from POS_BNQ_ACC_MST where A_code=@Key", cboaccessories.SelectedValue).Rows)
             {
                 txtaccrate.Text = row["A_Rate"].ToString();
@@ -268,6 +270,7 @@ namespace Banquet
 
         protected void cboopenitem_SelectedIndexChanged(object sender, EventArgs e)
         {
+            txtopenrate.Text = "";
             foreach (DataRow row in Lookup("select O_Rate,TaxStru from POS_BNQ_OPEN_MST where O_code=@Key", cboopenitem.SelectedValue).Rows)
             {
                 txtopenrate.Text = row["O_Rate"].ToString();
@@ -297,27 +300,27 @@ namespace Banquet
                 grdvenue.Rows.Add(cbovenue.Text, dtpfundate.Value.ToString("dd/MM/yyyy"), dtpfromtime.Value.ToString("HH:mm"), dtptotime.Value.ToString("HH:mm"),
                     "Delete", txtVenueRate.Text, cbovenue.SelectedValue, cbovenuetax.SelectedValue, "", 0, txtnofpax.Text, txtpaxcharge.Text,
                     cbopaxtax.SelectedValue, 0);
-                Clear(cbovenue);
-                txtVenueRate.Text = txtnofpax.Text = txtpaxcharge.Text = "";
+                Clear(cbovenue, cbovenuetax);
+                txtnofpax.Text = txtpaxcharge.Text = "";
             }
         }
 
         protected void btnaccadd_Click(object sender, EventArgs e)
         {
-            if (CheckItem(cboaccessories, txtaccqty, txtaccrate, "Accessory"))
-                grdacc.Rows.Add(cboaccessories.Text, txtaccqty.Text, txtaccrate.Text, Amount(txtaccqty, txtaccrate), "Delete",
-                    Convert.ToString(cboaccessories.Tag), cboaccessories.SelectedValue, "", 0);
+            AddItem(grdacc, cboaccessories, txtaccqty, txtaccrate, "Accessory");
         }
 
         protected void btnopenadd_Click(object sender, EventArgs e)
         {
-            if (CheckItem(cboopenitem, txtopenqty, txtopenrate, "Open Item"))
-                grdopen.Rows.Add(cboopenitem.Text, txtopenqty.Text, txtopenrate.Text, Amount(txtopenqty, txtopenrate), "Delete",
-                    cboopenitem.SelectedValue, Convert.ToString(cboopenitem.Tag), "", 0);
+            AddItem(grdopen, cboopenitem, txtopenqty, txtopenrate, "Open Item");
         }
 
-        /// <summary>An item line needs the item, a whole quantity and a numeric rate.</summary>
-        private static bool CheckItem(ComboBox item, TextBox qty, TextBox rate, string name)
+        /// <summary>
+        /// An item line needs the item, a whole quantity and a numeric rate. The tax structure is
+        /// the item master's (kept in the box's Tag); the accessory grid holds tax in cell 5 and
+        /// code in 6, the open-item grid the reverse.
+        /// </summary>
+        private static void AddItem(DataGridView grid, ComboBox item, TextBox qty, TextBox rate, string name)
         {
             int q;
             double r;
@@ -328,13 +331,13 @@ namespace Banquet
             else if (!double.TryParse(rate.Text, out r))
                 MessageBox.Show("Enter Rate", "Rate");
             else
-                return true;
-            return false;
-        }
-
-        private static string Amount(TextBox qty, TextBox rate)
-        {
-            return (Convert.ToDouble(qty.Text) * Convert.ToDouble(rate.Text)).ToString("0.00");
+            {
+                object code = item.SelectedValue, tax = Convert.ToString(item.Tag);
+                bool acc = grid.Name == "grdacc";
+                grid.Rows.Add(item.Text, qty.Text, rate.Text, (q * r).ToString("0.00"), "Delete", acc ? tax : code, acc ? code : tax, "", 0);
+                Clear(item);
+                qty.Text = rate.Text = "";
+            }
         }
 
         /// <summary>The Delete button of a line removes it.</summary>
