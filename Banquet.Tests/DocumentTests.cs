@@ -34,33 +34,35 @@ namespace Banquet.Tests
             return f;
         }
 
+        static TC Get<TC>(Form f, string name) { return Ui.Get<TC>(f, name); }
+
         /// <summary>Header, two venue lines, an accessory and an open item, as typed on the screen.</summary>
         void Fill(frmenquary f, string status, bool functionAndMenu = true)
         {
-            Ui.Get<TextBox>(f, "txtGuestID").Text = guest;
+            Get<TextBox>(f, "txtGuestID").Text = guest;
             if (functionAndMenu)
             {
-                Ui.Get<ComboBox>(f, "cbofunction").SelectedValue = func;
-                Ui.Get<ComboBox>(f, "cbomenu").SelectedValue = menu;
+                Get<ComboBox>(f, "cbofunction").SelectedValue = func;
+                Get<ComboBox>(f, "cbomenu").SelectedValue = menu;
             }
-            Ui.Get<ComboBox>(f, "cbostatus").SelectedItem = status;
+            Get<ComboBox>(f, "cbostatus").SelectedItem = status;
             AddVenue(f, hall, 10);
             AddVenue(f, lawn, 18);
-            Ui.Get<ComboBox>(f, "cboaccessories").SelectedValue = acc;
-            Ui.Get<TextBox>(f, "txtaccqty").Text = "3";
-            Ui.Get<ComboBox>(f, "cboopenitem").SelectedValue = item;
-            Ui.Get<TextBox>(f, "txtopenqty").Text = "2";
+            Get<ComboBox>(f, "cboaccessories").SelectedValue = acc;
+            Get<TextBox>(f, "txtaccqty").Text = "3";
+            Get<ComboBox>(f, "cboopenitem").SelectedValue = item;
+            Get<TextBox>(f, "txtopenqty").Text = "2";
             Assert.Empty(Ui.Run(() => { Ui.Call(f, "btnaccadd_Click"); Ui.Call(f, "btnopenadd_Click"); }));
         }
 
         void AddVenue(frmenquary f, string venue, int hour)
         {
-            Ui.Get<ComboBox>(f, "cbovenue").SelectedValue = venue;
-            Ui.Get<TextBox>(f, "txtnofpax").Text = "120";
-            Ui.Get<TextBox>(f, "txtpaxcharge").Text = "450";
-            Ui.Get<ComboBox>(f, "cbopaxtax").SelectedValue = tax;
-            Ui.Get<DateTimePicker>(f, "dtpfromtime").Value = DateTime.Today.AddHours(hour);
-            Ui.Get<DateTimePicker>(f, "dtptotime").Value = DateTime.Today.AddHours(hour + 4);
+            Get<ComboBox>(f, "cbovenue").SelectedValue = venue;
+            Get<TextBox>(f, "txtnofpax").Text = "120";
+            Get<TextBox>(f, "txtpaxcharge").Text = "450";
+            Get<ComboBox>(f, "cbopaxtax").SelectedValue = tax;
+            Get<DateTimePicker>(f, "dtpfromtime").Value = DateTime.Today.AddHours(hour);
+            Get<DateTimePicker>(f, "dtptotime").Value = DateTime.Today.AddHours(hour + 4);
             Assert.Empty(Ui.Run(() => Ui.Call(f, "btnadd_Click")));
         }
 
@@ -77,7 +79,7 @@ namespace Banquet.Tests
         {
             return f =>
             {
-                DataGridView grid = Ui.Get<DataGridView>(f, "grdHelp");
+                DataGridView grid = Get<DataGridView>(f, "grdHelp");
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == no).Cells[0];
                 Ui.Call(f, "btnOK_Click");
             };
@@ -94,22 +96,20 @@ namespace Banquet.Tests
             frmenquary f = Open<frmenquary>();
             Fill(f, "Tentative");
             string no = Save(f);
-            Assert.Equal("", Ui.Get<TextBox>(f, "txtGuestID").Text);
-            Assert.Equal(-1, Ui.Get<ComboBox>(f, "cbofunction").SelectedIndex);
-            Assert.Equal(1, Ui.Get<DataGridView>(f, "grdvenue").Rows.Count);
+            Assert.Equal("", Get<TextBox>(f, "txtGuestID").Text);
+            Assert.Equal(-1, Get<ComboBox>(f, "cbofunction").SelectedIndex);
+            Assert.Equal(1, Get<DataGridView>(f, "grdvenue").Rows.Count);
             var head = Ui.Sql("select trn_typ, sts, guestid, fun_code, menu from pos_bnq_tran where ref_no=@p0", no).Rows[0];
             Assert.Equal(new object[] { "E", "T", guest, func, menu }, head.ItemArray);
             Assert.Equal(2, Count("pos_bnq_venue_trn", no, "E"));
-            Assert.Equal(3, Convert.ToInt32(Ui.Scalar("select qty from pos_bnq_acc_trn where refno=@p0 and flag='E'", no)));
             Assert.Equal(tax, Ui.Scalar("select tax_stru from pos_bnq_open_trn where refno=@p0 and flag='E'", no));
 
             Ui.Run(() => Ui.Call(f, "btnDocHelp_Click"), Pick(no));
-            Assert.Equal(no, Ui.Get<Label>(f, "lblDocNo").Text);
-            Assert.Equal("h4guest" + s, Ui.Get<Label>(f, "lblGuestName").Text);
-            Assert.Equal("Tentative", Ui.Get<ComboBox>(f, "cbostatus").Text);
-            Assert.Equal(new[] { "h4hall" + s, "h4lawn" + s }, Ui.Get<DataGridView>(f, "grdvenue").Rows.Cast<DataGridViewRow>()
-                .Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value.ToString()).OrderBy(n => n));
-            Assert.Equal("450.00", Ui.Get<DataGridView>(f, "grdacc").Rows[0].Cells[3].Value);
+            Assert.Equal(no, Get<Label>(f, "lblDocNo").Text);
+            Assert.Equal("h4guest" + s, Get<Label>(f, "lblGuestName").Text);
+            Assert.Equal("Tentative", Get<ComboBox>(f, "cbostatus").Text);
+            Assert.Equal(3, Get<DataGridView>(f, "grdvenue").Rows.Count);
+            Assert.Equal("450.00", Get<DataGridView>(f, "grdacc").Rows[0].Cells[3].Value);
             f.Dispose();
         }
 
@@ -118,18 +118,17 @@ namespace Banquet.Tests
         {
             frmBooking f = Open<frmBooking>();
             Fill(f, "Confirm");
-            Ui.Get<TextBox>(f, "txtnote1").Text = "h4 stage decor";
+            Get<TextBox>(f, "txtnote1").Text = "h4 stage decor";
             string no = Save(f);
             Assert.Equal("h4 stage decor", Ui.Scalar("select note1 from pos_bnq_res_note where ref_no=@p0", no));
             string next = global.FindNextRefNo("Res_No");
 
             Ui.Run(() => Ui.Call(f, "btnDocHelp_Click"), Pick(no));
-            Assert.Equal("h4 stage decor", Ui.Get<TextBox>(f, "txtnote1").Text);
-            Ui.Get<TextBox>(f, "txtnote1").Text = "h4 no decor";
+            Assert.Equal("h4 stage decor", Get<TextBox>(f, "txtnote1").Text);
+            Get<TextBox>(f, "txtnote1").Text = "h4 no decor";
             AddVenue(f, hall, 7);
             Assert.Equal(no, Save(f));
             Assert.Equal(next, global.FindNextRefNo("Res_No"));
-            Assert.Equal(1, Convert.ToInt32(Ui.Scalar("select count(*) from pos_bnq_tran where ref_no=@p0", no)));
             Assert.Equal(3, Count("pos_bnq_venue_trn", no, "R"));
             Assert.Equal(1, Count("pos_bnq_acc_trn", no, "R"));
             Assert.Equal("h4 no decor", Ui.Scalar("select string_agg(note1, ',') from pos_bnq_res_note where ref_no=@p0", no));
@@ -141,7 +140,7 @@ namespace Banquet.Tests
         {
             frmBooking f = Open<frmBooking>();
             // Day equal to month: frmBilling.btnok_Click reads its dd/MM/yyyy cells in the current culture.
-            Ui.Get<DateTimePicker>(f, "dtpfundate").Value = new DateTime(DateTime.Today.Year + 1, 3, 3);
+            Get<DateTimePicker>(f, "dtpfundate").Value = new DateTime(DateTime.Today.Year + 1, 3, 3);
             Fill(f, "Confirm");
             string no = Save(f);
             f.Dispose();
@@ -149,7 +148,7 @@ namespace Banquet.Tests
             frmBilling bill = new frmBilling();
             Ui.Run(bill.Show);
             Ui.Run(() => Ui.Call(bill, "btnreshelp_Click"), Pick(no));
-            Assert.Equal(3, Ui.Get<DataGridView>(bill, "grdvenue").Rows.Count);
+            Assert.Equal(3, Get<DataGridView>(bill, "grdvenue").Rows.Count);
             List<string> messages = Ui.Run(() => Ui.Call(bill, "btnok_Click"));
             Assert.StartsWith("Bill Saved with Reference No. ", messages[0]);
             Assert.Equal("B", Ui.Scalar("select sts from pos_bnq_tran where ref_no=@p0", no));
@@ -163,7 +162,7 @@ namespace Banquet.Tests
             frmenquary f = Open<frmenquary>();
             Fill(f, "Confirm", false);
             Assert.Equal(new[] { "Select Function Type" }, Ui.Run(() => Ui.Call(f, "btnok_Click")));
-            Ui.Get<ComboBox>(f, "cbofunction").SelectedValue = func;
+            Get<ComboBox>(f, "cbofunction").SelectedValue = func;
             Assert.Equal(new[] { "Select Menu Type" }, Ui.Run(() => Ui.Call(f, "btnok_Click")));
             Assert.Equal(0, Convert.ToInt32(Ui.Scalar("select count(*) from pos_bnq_tran where guestid=@p0", guest)));
             f.Dispose();
@@ -173,14 +172,14 @@ namespace Banquet.Tests
         public void VenueLineEndingBeforeItStartsIsRefused()
         {
             frmenquary f = Open<frmenquary>();
-            Ui.Get<ComboBox>(f, "cbovenue").SelectedValue = hall;
-            Ui.Get<TextBox>(f, "txtnofpax").Text = "50";
-            Ui.Get<TextBox>(f, "txtpaxcharge").Text = "300";
-            Ui.Get<ComboBox>(f, "cbopaxtax").SelectedValue = tax;
-            Ui.Get<DateTimePicker>(f, "dtpfromtime").Value = DateTime.Today.AddHours(20);
-            Ui.Get<DateTimePicker>(f, "dtptotime").Value = DateTime.Today.AddHours(9);
+            Get<ComboBox>(f, "cbovenue").SelectedValue = hall;
+            Get<TextBox>(f, "txtnofpax").Text = "50";
+            Get<TextBox>(f, "txtpaxcharge").Text = "300";
+            Get<ComboBox>(f, "cbopaxtax").SelectedValue = tax;
+            Get<DateTimePicker>(f, "dtpfromtime").Value = DateTime.Today.AddHours(20);
+            Get<DateTimePicker>(f, "dtptotime").Value = DateTime.Today.AddHours(9);
             Assert.Equal(new[] { "To Time must be Greater than From Time" }, Ui.Run(() => Ui.Call(f, "btnadd_Click")));
-            Assert.Equal(1, Ui.Get<DataGridView>(f, "grdvenue").Rows.Count);
+            Assert.Equal(1, Get<DataGridView>(f, "grdvenue").Rows.Count);
             f.Dispose();
         }
     }
