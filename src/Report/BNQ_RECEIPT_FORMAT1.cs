@@ -4,5 +4,6 @@ namespace Banquet.Report
 {
     public class BNQ_RECEIPT_FORMAT1 : ReportClass
     {
+        public BNQ_RECEIPT_FORMAT1() : base("", "recno,recdate,guestname,amount,paymode,remark", "Company") { }
     }
 }

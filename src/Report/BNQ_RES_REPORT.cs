@@ -1,8 +1,7 @@
-using CrystalDecisions.CrystalReports.Engine;
-
 namespace Banquet.Report
 {
-    public class BNQ_RES_REPORT : ReportClass
+    /// <summary>The booking report: the prospectus report's query, selected on TRN_TYP 'R'.</summary>
+    public class BNQ_RES_REPORT : BNQ_ENQ_REPORT
     {
     }
 }

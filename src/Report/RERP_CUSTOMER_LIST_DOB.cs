@@ -4,5 +4,6 @@ namespace Banquet.Report
 {
     public class RERP_CUSTOMER_LIST_DOB : ReportClass
     {
+        public RERP_CUSTOMER_LIST_DOB() : base("GuestDOB", "header", "Company") { }
     }
 }

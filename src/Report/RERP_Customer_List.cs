@@ -4,5 +4,6 @@ namespace Banquet.Report
 {
     public class RERP_Customer_List : ReportClass
     {
+        public RERP_Customer_List() : base("ITEMLIST", "header", "Company") { }
     }
 }
