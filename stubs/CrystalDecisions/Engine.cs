@@ -140,7 +140,9 @@ namespace CrystalDecisions.Windows.Forms
                     foreach (DataTable t in d.GetData())
                     {
                         Add(new Label { Text = d == r ? t.TableName : d.Name, Font = new Font(Font, FontStyle.Bold), AutoSize = true });
-                        Add(new DataGridView { DataSource = t, ReadOnly = true, AllowUserToAddRows = false, Width = 820, Height = Math.Min(400, 26 + 22 * Math.Max(1, t.Rows.Count)), AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells });
+                        DataGridView g = new DataGridView { DataSource = t, ReadOnly = true, AllowUserToAddRows = false, Width = 820, Height = Math.Min(400, 26 + 22 * Math.Max(1, t.Rows.Count)) };
+                        g.DataBindingComplete += (s, e) => g.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+                        Add(g);
                     }
             }
         }
