@@ -30,13 +30,15 @@ namespace Banquet.Tests
         static frmBilling Open()
         {
             var f = new frmBilling();
-            f.Show();
+            Assert.Empty(Ui.Run(f.Show));
             return f;
         }
 
         static void Pick(frmBilling f, string combo, string value)
         {
-            Ui.Get<ComboBox>(f, combo).SelectedValue = value;
+            var c = Ui.Get<ComboBox>(f, combo);
+            c.SelectedIndex = -1;
+            c.SelectedValue = value;
         }
 
         static void AddVenue(frmBilling f, string tag, string venue, string rate, string pax, string paxRate)
@@ -49,7 +51,7 @@ namespace Banquet.Tests
             Pick(f, "cbopaxtax", "T" + tag);
             Ui.Get<DateTimePicker>(f, "dtpfromtime").Value = DateTime.Today.AddHours(10);
             Ui.Get<DateTimePicker>(f, "dtptotime").Value = DateTime.Today.AddHours(14);
-            Ui.Call(f, "btnadd_Click");
+            Assert.Empty(Ui.Run(() => Ui.Call(f, "btnadd_Click")));
         }
 
         static void Fill(frmBilling f, string tag)
@@ -63,18 +65,19 @@ namespace Banquet.Tests
             Ui.Get<TextBox>(f, "txtaccqty").Text = "2";
             Ui.Get<TextBox>(f, "txtaccrate").Text = "100";
             Pick(f, "cboacctax", "T" + tag);
-            Ui.Call(f, "btnaccadd_Click");
+            Assert.Empty(Ui.Run(() => Ui.Call(f, "btnaccadd_Click")));
             Pick(f, "cboopenitem", "O" + tag);
             Ui.Get<TextBox>(f, "txtopenqty").Text = "1";
             Ui.Get<TextBox>(f, "txtopenrate").Text = "50";
             Pick(f, "cboopentax", "T" + tag);
-            Ui.Call(f, "btnopenadd_Click");
+            Assert.Empty(Ui.Run(() => Ui.Call(f, "btnopenadd_Click")));
         }
 
         static string Save(frmBilling f)
         {
             var msgs = Ui.Run(() => Ui.Call(f, "btnok_Click"));
-            string saved = msgs.Single(m => m.StartsWith("Bill Saved with Reference No. "));
+            string saved = msgs.SingleOrDefault(m => m.StartsWith("Bill Saved with Reference No. "));
+            Assert.True(saved != null, string.Join(" | ", msgs));
             return saved.Substring("Bill Saved with Reference No. ".Length);
         }
 
@@ -87,10 +90,10 @@ namespace Banquet.Tests
             Fill(f, "b1");
             Ui.Get<TextBox>(f, "txtvenediscper").Text = "10";
             Ui.Get<TextBox>(f, "txtpaxdiscper").Text = "5";
-            Ui.Call(f, "btnRecalculate_Click");
+            Assert.Empty(Ui.Run(() => Ui.Call(f, "btnRecalculate_Click")));
             // 63250 sub total; CGST 4561.93 and CESS 456.19 are added, SGST is inclusive.
             Assert.Equal("68268.00", Ui.Get<Label>(f, "lblGrandtotal").Text);
-            var shown = Ui.Get<DataGridView>(f, "grdsubtotal").Rows.Cast<DataGridViewRow>()
+            var shown = Ui.Get<DataGridView>(f, "grdsubtotal").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                 .ToDictionary(r => r.Cells[0].Value.ToString(), r => r.Cells[1].Value.ToString());
             Assert.Equal("63250.00", shown["Sub Total"]);
             Assert.Equal("4561.93", shown["CGST b1"]);

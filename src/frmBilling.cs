@@ -511,12 +511,12 @@ namespace Banquet
                 fillacctax();
                 fillopentax();
                 fillvenuetax();
-                // If the config table has several rows, the last one wins. With no row, the pax
-                // tax stays unselected.
+                // If the config table has several rows, the last one wins. With no row, or a pax tax
+                // that is not in the list (Mono throws on GetItemText(null)), it stays unselected.
                 foreach (DataRow row in global.GetDataset("select Pax_TaxStru from POS_BNQ_Config", "tbl").Tables[0].Rows)
                 {
                     cbopaxtax.SelectedValue = row["Pax_TaxStru"].ToString();
-                    cbopaxtax.Text = cbopaxtax.GetItemText(cbopaxtax.SelectedItem);
+                    cbopaxtax.Text = cbopaxtax.SelectedItem == null ? "" : cbopaxtax.GetItemText(cbopaxtax.SelectedItem);
                 }
                 global.ResizeAllMdi(this);
                 ColorButton();
@@ -592,7 +592,7 @@ namespace Banquet
             foreach (DataRow row in global.GetDataset("select Pax_TaxStru from POS_BNQ_Config", "tbl").Tables[0].Rows)
             {
                 cbopaxtax.SelectedValue = row["Pax_TaxStru"].ToString();
-                cbopaxtax.Text = cbopaxtax.GetItemText(cbopaxtax.SelectedItem);
+                cbopaxtax.Text = cbopaxtax.SelectedItem == null ? "" : cbopaxtax.GetItemText(cbopaxtax.SelectedItem);
             }
         }
 

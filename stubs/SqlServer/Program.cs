@@ -94,7 +94,7 @@ sealed class Session(TcpClient client, int pgPort)
             var csb = new NpgsqlConnectionStringBuilder
             {
                 Host = "127.0.0.1", Port = pgPort, Username = user, Password = Encoding.Unicode.GetString(pw),
-                Database = database.Length > 0 ? database : null,
+                Database = database.Length > 0 ? database : null, Pooling = false,
             };
             pg = new NpgsqlConnection(csb.ConnectionString);
             pg.Open();
