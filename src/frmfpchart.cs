@@ -1,8 +1,11 @@
-using System.Windows.Forms;
-
 namespace Banquet
 {
-    public partial class frmfpchart : Form
+    /// <summary>The reservation chart over prospectuses (TRN_TYP 'E').</summary>
+    public class frmfpchart : frmReservationChart
     {
+        public frmfpchart()
+        {
+            TRN_TYP = "E";
+        }
     }
 }
