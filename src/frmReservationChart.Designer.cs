@@ -95,8 +95,8 @@ namespace Banquet
 
         private System.Windows.Forms.Label lblCaption;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.DateTimePicker dtpMonth;
+        protected System.Windows.Forms.DateTimePicker dtpMonth;
         private System.Windows.Forms.Button cmdClose;
-        private System.Windows.Forms.DataGridView grdChart;
+        protected System.Windows.Forms.DataGridView grdChart;
     }
 }
