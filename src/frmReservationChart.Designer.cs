@@ -66,7 +66,6 @@ namespace Banquet
             // 
             this.grdChart.AllowUserToAddRows = false;
             this.grdChart.AllowUserToDeleteRows = false;
-            this.grdChart.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.grdChart.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.grdChart.Location = new System.Drawing.Point(12, 78);
             this.grdChart.Name = "grdChart";
@@ -85,6 +84,7 @@ namespace Banquet
             this.Controls.Add(this.grdChart);
             this.Font = new System.Drawing.Font("Arial", 9F);
             this.Name = "frmReservationChart";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Reservation Chart";
             this.Load += new System.EventHandler(this.frmReservationChart_Load);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmReservationChart_Paint);

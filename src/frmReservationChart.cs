@@ -96,7 +96,7 @@ namespace Banquet
             for (DateTime d = from; d < from.AddMonths(1); d = d.AddDays(1))
             {
                 grdChart.Columns.Add("D" + d.Day, d.ToString("dd ddd"));
-                grdChart.Columns[d.Day].Width = 110;
+                grdChart.Columns[d.Day].Width = 130;
             }
             Dictionary<string, int> rows = new Dictionary<string, int>();
             foreach (DataRow dr in global.GetDataTable("select V_CODE,V_Name from POS_BNQ_VENUE_MST where status='A' order by V_Name", "tbl").Rows)
@@ -116,6 +116,7 @@ namespace Banquet
                 DataGridViewCell cell = grdChart.Rows[row].Cells[Convert.ToDateTime(dr["FUN_DAT"]).Day];
                 string line = dr["REF_NO"] + " " + dr["GuestName"];
                 cell.Value = cell.Value == null ? line : cell.Value + Environment.NewLine + line;
+                grdChart.Rows[row].Height = Math.Max(grdChart.Rows[row].Height, 6 + Font.Height * cell.Value.ToString().Split('\n').Length);
             }
         }
 
