@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Main
+{
+    /// <summary>One edited column of a master: kind "text", "number", "date" or "combo" (Source = SQL of value, name).</summary>
+    public class MasterColumn
+    {
+        public string Name, Heading, Kind, Source;
+        public int Width;
+
+        public MasterColumn(string name, string heading, string kind = "text", string source = null, int width = 150)
+        {
+            Name = name; Heading = heading; Kind = kind; Source = source; Width = width;
+        }
+    }
+
+    /// <summary>
+    /// The grid editor of the masters: the rows of one table under a fixed filter (FilterColumn =
+    /// FilterValue, also written into new rows). The first column is the row's name and must be
+    /// filled. New rows are inserted without the key columns that are not edited, so the table's
+    /// default gives them; changed rows are updated by their original key.
+    /// </summary>
+    public class MasterGrid : DataGridView
+    {
+        public const string Status = "select 'A' as v,'Active' as n union all select 'I','Inactive'";
+        public string Title, Table, FilterColumn, FilterValue;
+        public string[] Keys;
+        public MasterColumn[] Cols;
+        private DataTable data;
+
+        public MasterGrid(string title, string table, string keys, string filterColumn, string filterValue, params MasterColumn[] cols)
+        {
+            Title = title; Table = table; Keys = keys.Split(','); FilterColumn = filterColumn; FilterValue = filterValue; Cols = cols;
+            Dock = DockStyle.Fill;
+            AutoGenerateColumns = false;
+            AllowUserToDeleteRows = false;
+            BackgroundColor = Banquet.global.objmain.Get_grdbackcolor();
+            AlternatingRowsDefaultCellStyle.BackColor = Banquet.global.objmain.Get_grdforecolor();
+            foreach (MasterColumn c in cols)
+            {
+                DataGridViewColumn col;
+                if (c.Kind == "combo")
+                {
+                    DataTable list = Banquet.global.GetDataTable(c.Source, "list");
+                    col = new DataGridViewComboBoxColumn { DataSource = list, ValueMember = list.Columns[0].ColumnName, DisplayMember = list.Columns[1].ColumnName, DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
+                }
+                else
+                    col = new DataGridViewTextBoxColumn();
+                col.Name = col.DataPropertyName = c.Name;
+                col.HeaderText = c.Heading;
+                col.Width = c.Width;
+                if (c.Kind == "number") col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                if (c.Kind == "date") col.DefaultCellStyle.Format = "dd/MM/yyyy";
+                Columns.Add(col);
+            }
+            DataError += (s, e) => e.ThrowException = false;
+        }
+
+        private SqlCommand Command(string sql)
+        {
+            SqlCommand cmd = new SqlCommand(sql, Banquet.global.conn);
+            if (FilterColumn != null) cmd.Parameters.AddWithValue("@filter", (object)FilterValue ?? DBNull.Value);
+            return cmd;
+        }
+
+        private string Where { get { return FilterColumn == null ? "" : " where " + FilterColumn + "=@filter"; } }
+
+        /// <summary>Loads the rows and keeps the current row on the same key.</summary>
+        public void LoadRows()
+        {
+            object current = CurrentRow == null || CurrentRow.DataBoundItem == null ? null : ((DataRowView)CurrentRow.DataBoundItem)[Keys[0]];
+            IEnumerable<string> names = Keys.Concat(Cols.Select(c => c.Name)).Distinct();
+            data = new DataTable(Table);
+            new SqlDataAdapter(Command("select " + string.Join(",", names) + " from " + Table + Where)).Fill(data);
+            DataSource = data;
+            for (int i = 0; current != null && i < data.Rows.Count; i++)
+                if (data.Rows[i][0].Equals(current)) CurrentCell = Rows[i].Cells[0];
+        }
+
+        /// <summary>Saves new and changed rows; refuses them all with a message when one has no name.</summary>
+        public bool SaveRows()
+        {
+            EndEdit();
+            BindingContext[data].EndCurrentEdit();
+            List<DataRow> rows = data.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added || r.RowState == DataRowState.Modified).ToList();
+            if (rows.Any(r => r[Cols[0].Name].ToString().Trim() == ""))
+            {
+                MessageBox.Show("Enter " + Cols[0].Heading, Title);
+                return false;
+            }
+            foreach (DataRow r in rows)
+            {
+                List<MasterColumn> set = Cols.Where(c => r[c.Name] != DBNull.Value).ToList();
+                SqlCommand cmd;
+                if (r.RowState == DataRowState.Added)
+                {
+                    List<string> names = set.Select(c => c.Name).ToList(), values = set.Select((c, i) => "@v" + i).ToList();
+                    if (FilterColumn != null) { names.Add(FilterColumn); values.Add("@filter"); }
+                    cmd = Command("insert into " + Table + "(" + string.Join(",", names) + ") values(" + string.Join(",", values) + ")");
+                }
+                else
+                {
+                    cmd = Command("update " + Table + " set " + string.Join(",", set.Select((c, i) => c.Name + "=@v" + i)) + Where
+                        + (Where == "" ? " where " : " and ") + string.Join(" and ", Keys.Select((k, i) => k + "=@k" + i)));
+                    for (int i = 0; i < Keys.Length; i++) cmd.Parameters.AddWithValue("@k" + i, r[Keys[i], DataRowVersion.Original]);
+                }
+                for (int i = 0; i < set.Count; i++) cmd.Parameters.AddWithValue("@v" + i, r[set[i].Name]);
+                cmd.ExecuteNonQuery();
+                Banquet.global.InsertMasterLog(Title, r[Cols[0].Name].ToString());
+            }
+            LoadRows();
+            return true;
+        }
+    }
+}
