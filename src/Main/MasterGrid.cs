@@ -82,12 +82,13 @@ namespace Main
                 if (data.Rows[i][0].Equals(current)) CurrentCell = Rows[i].Cells[0];
         }
 
-        /// <summary>Saves new and changed rows; refuses them all with a message when one has no name.</summary>
+        /// <summary>Saves new and changed rows (a new row left empty is skipped); refuses them all with a message when one has no name.</summary>
         public bool SaveRows()
         {
             EndEdit();
             BindingContext[data].EndCurrentEdit();
-            List<DataRow> rows = data.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added || r.RowState == DataRowState.Modified).ToList();
+            List<DataRow> rows = data.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Modified
+                || r.RowState == DataRowState.Added && Cols.Any(c => r[c.Name] != DBNull.Value)).ToList();
             if (rows.Any(r => r[Cols[0].Name].ToString().Trim() == ""))
             {
                 MessageBox.Show("Enter " + Cols[0].Heading, Title);
