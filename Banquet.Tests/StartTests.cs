@@ -18,6 +18,24 @@ namespace Banquet.Tests
         }
     }
 
+    [Collection("db")]
+    public class StartTests
+    {
+        [Fact]
+        public void StartOpensTheConnectionAndTheStartScreen()
+        {
+            global.ConnectionClose();
+            var mdi = new mdibanquet();
+            global.objmain.Set_MdiBNQ(mdi);
+            Assert.Empty(Ui.Run(mdi.Show));
+            Assert.Equal(System.Data.ConnectionState.Open, global.conn.State);
+            Assert.Contains(mdi.MdiChildren, f => f is frmstart);
+            Ui.Call(mdi, "exitToolStripMenuItem_Click");
+            Assert.Equal(System.Data.ConnectionState.Closed, global.conn.State);
+            global.ConnectionOpen();
+        }
+    }
+
     public class ToolsTests
     {
         [Fact]
