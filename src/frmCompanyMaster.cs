@@ -1,8 +1,13 @@
-using System.Windows.Forms;
+using Main;
 
 namespace Banquet
 {
-    public partial class frmCompanyMaster : Form
+    /// <summary>Master > Company Master: companies (POS_Guest, Flag 'C'), opened as an MDI child.</summary>
+    public partial class frmCompanyMaster : frmMaster
     {
+        public frmCompanyMaster()
+        {
+            SetGrids("Company Master", false, frmGuestMaster.Grid("Company", "C"));
+        }
     }
 }

@@ -7,7 +7,10 @@ using System.Windows.Forms;
 
 namespace Main
 {
-    /// <summary>One edited column of a master: kind "text", "number", "date" or "combo" (Source = SQL of value, name).</summary>
+    /// <summary>
+    /// One column of a master: kind "text", "number", "date", "combo" (Source = SQL of value, name)
+    /// or "code" (the key, shown read-only).
+    /// </summary>
     public class MasterColumn
     {
         public string Name, Heading, Kind, Source;
@@ -21,21 +24,24 @@ namespace Main
 
     /// <summary>
     /// The grid editor of the masters: the rows of one table under a fixed filter (FilterColumn =
-    /// FilterValue, also written into new rows). The first column is the row's name and must be
-    /// filled. New rows are inserted without the key columns that are not edited, so the table's
+    /// FilterValue, also written into new rows). The first column that is not a code is the row's
+    /// name and must be filled. Combo lists are read again on each load. New rows are inserted without the key columns that are not edited, so the table's
     /// default gives them; changed rows are updated by their original key.
     /// </summary>
     public class MasterGrid : DataGridView
     {
         public const string Status = "select 'A' as v,'Active' as n union all select 'I','Inactive'";
+        public const string TaxStructures = "select ID,TaxStruName from POS_Taxstru where Modules='E'";
         public string Title, Table, FilterColumn, FilterValue;
         public string[] Keys;
         public MasterColumn[] Cols;
         private DataTable data;
+        private MasterColumn name;
 
         public MasterGrid(string title, string table, string keys, string filterColumn, string filterValue, params MasterColumn[] cols)
         {
             Title = title; Table = table; Keys = keys.Split(','); FilterColumn = filterColumn; FilterValue = filterValue; Cols = cols;
+            name = cols.First(c => c.Kind != "code");
             Dock = DockStyle.Fill;
             AutoGenerateColumns = false;
             AllowUserToDeleteRows = false;
@@ -43,14 +49,8 @@ namespace Main
             AlternatingRowsDefaultCellStyle.BackColor = Banquet.global.objmain.Get_grdforecolor();
             foreach (MasterColumn c in cols)
             {
-                DataGridViewColumn col;
-                if (c.Kind == "combo")
-                {
-                    DataTable list = Banquet.global.GetDataTable(c.Source, "list");
-                    col = new DataGridViewComboBoxColumn { DataSource = list, ValueMember = list.Columns[0].ColumnName, DisplayMember = list.Columns[1].ColumnName, DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
-                }
-                else
-                    col = new DataGridViewTextBoxColumn();
+                DataGridViewColumn col = c.Kind == "combo" ? new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing } : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                col.ReadOnly = c.Kind == "code";
                 col.Name = col.DataPropertyName = c.Name;
                 col.HeaderText = c.Heading;
                 col.Width = c.Width;
@@ -73,10 +73,18 @@ namespace Main
         /// <summary>Loads the rows and keeps the current row on the same key.</summary>
         public void LoadRows()
         {
+            foreach (MasterColumn c in Cols.Where(c => c.Kind == "combo"))
+            {
+                DataTable list = Banquet.global.GetDataTable(c.Source, "list");
+                DataGridViewComboBoxColumn col = (DataGridViewComboBoxColumn)Columns[c.Name];
+                col.ValueMember = list.Columns[0].ColumnName;
+                col.DisplayMember = list.Columns[1].ColumnName;
+                col.DataSource = list;
+            }
             object current = CurrentRow == null || CurrentRow.DataBoundItem == null ? null : ((DataRowView)CurrentRow.DataBoundItem)[Keys[0]];
             IEnumerable<string> names = Keys.Concat(Cols.Select(c => c.Name)).Distinct();
             data = new DataTable(Table);
-            new SqlDataAdapter(Command("select " + string.Join(",", names) + " from " + Table + Where)).Fill(data);
+            new SqlDataAdapter(Command("select " + string.Join(",", names) + " from " + Table + Where + " order by " + name.Name)).Fill(data);
             DataSource = data;
             for (int i = 0; current != null && i < data.Rows.Count; i++)
                 if (data.Rows[i][0].Equals(current)) CurrentCell = Rows[i].Cells[0];
@@ -89,14 +97,15 @@ namespace Main
             BindingContext[data].EndCurrentEdit();
             List<DataRow> rows = data.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Modified
                 || r.RowState == DataRowState.Added && Cols.Any(c => r[c.Name] != DBNull.Value)).ToList();
-            if (rows.Any(r => r[Cols[0].Name].ToString().Trim() == ""))
+            if (rows.Any(r => r[name.Name].ToString().Trim() == ""))
             {
-                MessageBox.Show("Enter " + Cols[0].Heading, Title);
+                MessageBox.Show("Enter " + name.Heading, Title);
                 return false;
             }
             foreach (DataRow r in rows)
             {
-                List<MasterColumn> set = Cols.Where(c => r[c.Name] != DBNull.Value).ToList();
+                // A blank text is saved as "", a blank date as NULL; other blanks keep the table's value.
+                List<MasterColumn> set = Cols.Where(c => c.Kind != "code" && (r[c.Name] != DBNull.Value || c.Kind == "text" || c.Kind == "date")).ToList();
                 SqlCommand cmd;
                 if (r.RowState == DataRowState.Added)
                 {
@@ -110,9 +119,9 @@ namespace Main
                         + (Where == "" ? " where " : " and ") + string.Join(" and ", Keys.Select((k, i) => k + "=@k" + i)));
                     for (int i = 0; i < Keys.Length; i++) cmd.Parameters.AddWithValue("@k" + i, r[Keys[i], DataRowVersion.Original]);
                 }
-                for (int i = 0; i < set.Count; i++) cmd.Parameters.AddWithValue("@v" + i, r[set[i].Name]);
+                for (int i = 0; i < set.Count; i++) cmd.Parameters.AddWithValue("@v" + i, set[i].Kind == "text" && r[set[i].Name] == DBNull.Value ? "" : r[set[i].Name]);
                 cmd.ExecuteNonQuery();
-                Banquet.global.InsertMasterLog(Title, r[Cols[0].Name].ToString());
+                Banquet.global.InsertMasterLog(Title, r[name.Name].ToString());
             }
             LoadRows();
             return true;

@@ -59,7 +59,7 @@ namespace Main
             ColorButton();
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        protected void btnSave_Click(object sender, EventArgs e)
         {
             try
             {
@@ -72,7 +72,7 @@ namespace Main
             }
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
+        protected void btnClose_Click(object sender, EventArgs e)
         {
             Close();
         }
