@@ -59,6 +59,14 @@ namespace Main
                 Columns.Add(col);
             }
             DataError += (s, e) => e.ThrowException = false;
+            CellFormatting += (s, e) =>
+            {
+                DataGridViewComboBoxColumn col = Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+                if (col == null || col.DataSource == null) return;
+                DataRow item = ((DataTable)col.DataSource).Rows.Cast<DataRow>().FirstOrDefault(r => r[0].Equals(e.Value));
+                e.Value = item == null ? "" : item[1];
+                e.FormattingApplied = true;
+            };
         }
 
         private SqlCommand Command(string sql)

@@ -3,14 +3,14 @@ namespace Main
     partial class frmSetting
     {
         private System.Windows.Forms.Label lblCaption;
-        private System.Windows.Forms.TableLayoutPanel pnlFields;
+        private System.Windows.Forms.Panel pnlFields;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnClose;
 
         private void InitializeComponent()
         {
             lblCaption = new System.Windows.Forms.Label();
-            pnlFields = new System.Windows.Forms.TableLayoutPanel();
+            pnlFields = new System.Windows.Forms.Panel();
             btnSave = new System.Windows.Forms.Button();
             btnClose = new System.Windows.Forms.Button();
             SuspendLayout();
@@ -20,8 +20,6 @@ namespace Main
             lblCaption.Size = new System.Drawing.Size(400, 28);
             lblCaption.Text = "Setting";
             pnlFields.BackColor = System.Drawing.Color.Transparent;
-            pnlFields.ColumnCount = 4;
-            pnlFields.RowCount = 9;
             pnlFields.Location = new System.Drawing.Point(12, 44);
             pnlFields.Size = new System.Drawing.Size(760, 290);
             btnSave.Location = new System.Drawing.Point(576, 344);

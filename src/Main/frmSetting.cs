@@ -29,10 +29,10 @@ namespace Main
                 string key = settings[i, 0];
                 Control input = i < 6 ? new TextBox { PasswordChar = key == "SqlPwd" ? '*' : '\0' } : (Control)new ComboBox();
                 if (input is ComboBox) ((ComboBox)input).Items.AddRange(colours);
-                input.Width = 220;
+                input.SetBounds(i / 9 * 380 + 150, i % 9 * 30, 220, 22);
                 input.Text = Banquet.global.objmain.GetSetting(key);
-                pnlFields.Controls.Add(new Label { Text = settings[i, 1], AutoSize = true, BackColor = Color.Transparent, Anchor = AnchorStyles.Left }, i / 9 * 2, i % 9);
-                pnlFields.Controls.Add(input, i / 9 * 2 + 1, i % 9);
+                pnlFields.Controls.Add(new Label { Text = settings[i, 1], BackColor = Color.Transparent, Bounds = new Rectangle(i / 9 * 380, i % 9 * 30 + 3, 145, 20) });
+                pnlFields.Controls.Add(input);
                 inputs[key] = input;
             }
         }
