@@ -47,7 +47,7 @@ namespace Banquet.Tests
                         f.Close();
                     }
                     else if (f.Modal && seen.Add(f) && answer != null)
-                        answer(f);
+                        f.BeginInvoke(answer, f); // posted, so a message box it opens is answered too
                 }
             };
             timer.Start();
