@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
 using Xunit;
 
 namespace Banquet.Tests
@@ -66,7 +68,10 @@ namespace Banquet.Tests
             Assert.Equal(global.GenNextNumber(global.GenNextNumber(first)), global.FindNextRefNo("Rec_No"));
 
             var reprint = new Report.frmDocReprint { rpflag = "R" };
-            Assert.Equal("h5 Cheque", Ui.Call(reprint, "findpaymentmode", "H5S1"));
+            Ui.Get<TextBox>(reprint, "txtrefno").Text = first;
+            ReportDocument shown = null;
+            Ui.Run(() => Ui.Call(reprint, "cmdok_Click"), v => { shown = (ReportDocument)v.Controls.OfType<CrystalReportViewer>().Single().ReportSource; v.Close(); });
+            Assert.Equal("h5 Cheque", shown.FormulaValue("paymode"));
         }
 
         [Fact]
