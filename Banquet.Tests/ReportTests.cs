@@ -156,6 +156,19 @@ namespace Banquet.Tests
         }
 
         [Fact]
+        public void AllGuestsListLeavesOutCompanies()
+        {
+            Guest("TRPT Plain Guest");
+            Ui.Sql("insert into POS_Guest(GuestName,Flag) values('TRPT Some Company','C')");
+            var f = new frmCustomerReport();
+            Ui.Get<RadioButton>(f, "optallguest").Checked = true;
+            Show(() => Ui.Call(f, "btnok_Click"));
+            var names = Col(grids[0], 1);
+            Assert.Contains("TRPT Plain Guest", names);
+            Assert.DoesNotContain("TRPT Some Company", names);
+        }
+
+        [Fact]
         public void MissingFormulaFieldThrowsAndTheFormShowsReportErrors()
         {
             var e = Assert.Throws<ArgumentException>(() => new BNQ_RECEIPT_REPORT().DataDefinition.FormulaFields["header"]);
