@@ -137,6 +137,18 @@ namespace Banquet.Tests
         }
 
         [Fact]
+        public void LookupsFindTheirRows()
+        {
+            string id = Ui.Scalar("insert into POS_Guest(GuestName,Flag) values ('Lookup Co','C') returning ID").ToString();
+            Assert.Equal("Lookup Co", global.findcompanyname(id));
+            Assert.Equal("", global.findguestname(id));
+            Ui.Sql("insert into POS_INV_ITEM_MST(Code,Name) values ('LK1','Napkin'); insert into POS_UOM_MST(UOM_Code,UOM_DESC) values ('LKU','Dozen')");
+            Assert.Equal("Napkin", global.FindInventoryItemName("LK1"));
+            Assert.Equal("LKU", global.GetUOMCode("Dozen"));
+            Assert.Equal("", global.GetUOMCode("Gross"));
+        }
+
+        [Fact]
         public void LogsAndServerDate()
         {
             global.InsertMasterLog("VENUE", "Hall A");
