@@ -54,7 +54,7 @@ namespace Banquet.Tests
         {
             var f = new T();
             if (rpflag != null) f.GetType().GetField("rpflag").SetValue(f, rpflag);
-            Ui.Call(f, f.GetType().Name + "_Load");
+            Ui.Call(f, "OnLoad", EventArgs.Empty);
             return f;
         }
         static void Dates(Form f, string from, string to)

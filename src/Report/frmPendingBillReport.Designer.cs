@@ -109,12 +109,12 @@ namespace Banquet.Report
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Label lblCaption;
+        protected System.Windows.Forms.Label lblCaption;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.DateTimePicker dateTimePicker1;
-        private System.Windows.Forms.DateTimePicker dateTimePicker2;
-        private System.Windows.Forms.Button cmdok;
-        private System.Windows.Forms.Button cmdClose;
+        protected System.Windows.Forms.DateTimePicker dateTimePicker1;
+        protected System.Windows.Forms.DateTimePicker dateTimePicker2;
+        protected System.Windows.Forms.Button cmdok;
+        protected System.Windows.Forms.Button cmdClose;
     }
 }

@@ -54,12 +54,22 @@ namespace Banquet.Report
             }
         }
 
-        /// <summary>Bills (not cancelled) dated in the range whose receipts add up to less than their Total.</summary>
-        private void cmdok_Click(object sender, EventArgs e)
+        /// <summary>The report, its selection for the dates (yyyy/MM/dd) and its heading; frmvenueaccessories gives its own.</summary>
+        protected virtual ReportDocument NewReport() { return new RERP_PENDING_BILL(); }
+
+        /// <summary>Bills (not cancelled) dated in the range; the report keeps those whose receipts add up to less than their Total.</summary>
+        protected virtual string Selection(string from, string to)
+        {
+            return "{POS_BNQ_Tran.TRN_TYP}='B' and {POS_BNQ_Tran.STS}<>'C' and {POS_BNQ_Tran.DT}>=cdate('" + from + "') and {POS_BNQ_Tran.DT}<=cdate('" + to + "')";
+        }
+
+        protected virtual string Heading() { return "Pending Bill Report"; }
+
+        protected void cmdok_Click(object sender, EventArgs e)
         {
             try
             {
-                ReportDocument crp = new RERP_PENDING_BILL();
+                ReportDocument crp = NewReport();
                 ConnectionInfo crdConnection = new ConnectionInfo();
                 crdConnection.DatabaseName = global.objmain.getCompCode();
                 crdConnection.UserID = global.objmain.getSqlUid();
@@ -71,8 +81,8 @@ namespace Banquet.Report
                     crdTableLogoninfo.ConnectionInfo = crdConnection;
                     CrTable.ApplyLogOnInfo(crdTableLogoninfo);
                 }
-                crp.RecordSelectionFormula = "{POS_BNQ_Tran.TRN_TYP}='B' and {POS_BNQ_Tran.STS}<>'C' and {POS_BNQ_Tran.DT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_Tran.DT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
-                crp.DataDefinition.FormulaFields["header"].Text = "'Pending Bill Report from " + dateTimePicker1.Value.ToString("dd/MM/yyyy") + " to " + dateTimePicker2.Value.ToString("dd/MM/yyyy") + "'";
+                crp.RecordSelectionFormula = Selection(dateTimePicker1.Value.ToString("yyyy/MM/dd"), dateTimePicker2.Value.ToString("yyyy/MM/dd"));
+                crp.DataDefinition.FormulaFields["header"].Text = "'" + Heading() + " from " + dateTimePicker1.Value.ToString("dd/MM/yyyy") + " to " + dateTimePicker2.Value.ToString("dd/MM/yyyy") + "'";
                 global.objmain.showReportViewer(crp);
             }
             catch (Exception ex)

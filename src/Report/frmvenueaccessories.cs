@@ -1,86 +1,38 @@
-using System;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 
 namespace Banquet.Report
 {
-    public partial class frmvenueaccessories : Form
+    /// <summary>
+    /// The pending bill screen's dates with a choice of Venue, Accessories or Open Item: what each
+    /// item of that kind sold on the bills (not cancelled) dated in the range.
+    /// </summary>
+    public class frmvenueaccessories : frmPendingBillReport
     {
+        private Label label3 = new Label { AutoSize = true, BackColor = Color.Transparent, ForeColor = Color.Black, Location = new Point(90, 140), Text = "Sale Of" };
+        private ComboBox cbokind = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(180, 137), Size = new Size(140, 23), TabIndex = 2 };
+
         public frmvenueaccessories()
         {
-            InitializeComponent();
-        }
-
-        private void cmdClose_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void ColorButton()
-        {
-            Bitmap image = new Bitmap(cmdok.Width, cmdok.Height);
-            using (Graphics g = Graphics.FromImage(image))
-            using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, image.Width, image.Height), global.objmain.Get_btnbackcolor1(), global.objmain.Get_btnbackcolor2(), LinearGradientMode.Vertical))
-                g.FillRectangle(brush, 0, 0, image.Width, image.Height);
-            foreach (Button btn in this.Controls.OfType<Button>())
-            {
-                btn.BackgroundImage = image;
-                btn.ForeColor = global.objmain.Get_buttonforecolor();
-            }
-        }
-
-        private void frmvenueaccessories_Load(object sender, EventArgs e)
-        {
-            global.setFormLabel(this);
-            lblCaption.ForeColor = global.objmain.Get_captioncolor();
-            dateTimePicker1.Value = DateTime.Now;
-            dateTimePicker2.Value = DateTime.Now;
+            Name = "frmvenueaccessories";
+            Text = lblCaption.Text = "Venue/Accessories/Item Sale Report";
+            cbokind.Items.AddRange(new object[] { "Venue", "Accessories", "Open Item" });
             cbokind.SelectedIndex = 0;
-            ColorButton();
+            Controls.Add(label3);
+            Controls.Add(cbokind);
+            cmdok.Top = cmdClose.Top = 190;
+            ClientSize = new Size(404, 250);
         }
 
-        private void frmvenueaccessories_Paint(object sender, PaintEventArgs e)
+        protected override ReportDocument NewReport() { return new RERP_VENUE_ACC_SALE(); }
+
+        /// <summary>Sale.Kind: V venue, A accessory, O open item.</summary>
+        protected override string Selection(string from, string to)
         {
-            try
-            {
-                using (LinearGradientBrush brush = new LinearGradientBrush(this.ClientRectangle, global.objmain.Get_bakcolor(), global.objmain.Get_forcolor(), 90))
-                    e.Graphics.FillRectangle(brush, this.ClientRectangle);
-            }
-            catch
-            {
-            }
+            return "{Sale.Kind}='" + "VAO"[cbokind.SelectedIndex] + "' and {Sale.TRN_TYP}='B' and {Sale.STS}<>'C' and {Sale.DT}>=cdate('" + from + "') and {Sale.DT}<=cdate('" + to + "')";
         }
 
-        /// <summary>What each venue, accessory or open item sold on the bills (not cancelled) dated in the range.</summary>
-        private void cmdok_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                ReportDocument crp = new RERP_VENUE_ACC_SALE();
-                ConnectionInfo crdConnection = new ConnectionInfo();
-                crdConnection.DatabaseName = global.objmain.getCompCode();
-                crdConnection.UserID = global.objmain.getSqlUid();
-                crdConnection.Password = global.objmain.getSqlpwd();
-                crdConnection.ServerName = global.objmain.getServerName();
-                foreach (Table CrTable in crp.Database.Tables)
-                {
-                    TableLogOnInfo crdTableLogoninfo = CrTable.LogOnInfo;
-                    crdTableLogoninfo.ConnectionInfo = crdConnection;
-                    CrTable.ApplyLogOnInfo(crdTableLogoninfo);
-                }
-                // Sale.Kind: V venue, A accessory, O open item.
-                crp.RecordSelectionFormula = "{Sale.Kind}='" + "VAO"[cbokind.SelectedIndex] + "' and {Sale.TRN_TYP}='B' and {Sale.STS}<>'C' and {Sale.DT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {Sale.DT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
-                crp.DataDefinition.FormulaFields["header"].Text = "'" + cbokind.Text + " Sale Report from " + dateTimePicker1.Value.ToString("dd/MM/yyyy") + " to " + dateTimePicker2.Value.ToString("dd/MM/yyyy") + "'";
-                global.objmain.showReportViewer(crp);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Error");
-            }
-        }
+        protected override string Heading() { return cbokind.Text + " Sale Report"; }
     }
 }
