@@ -11,13 +11,25 @@ namespace Banquet.Tests
     {
         static readonly string tag = "h3d" + DateTime.Now.Ticks % 1000000;
 
-        /// <summary>Adds a row to a grid editor's rows, as typing it in would.</summary>
-        internal static void Add(DataGridView g, params object[] nameValues)
+        /// <summary>
+        /// Adds a row as a user does: shows the grid's tab, clicks into the grid and the screen's New
+        /// button, then types each value into its cell or picks it in the cell's list by its shown name.
+        /// </summary>
+        internal static void Add(Main.MasterGrid g, params string[] nameValues)
         {
-            DataTable t = (DataTable)g.DataSource;
-            DataRow r = t.NewRow();
-            for (int i = 0; i < nameValues.Length; i += 2) r[(string)nameValues[i]] = nameValues[i + 1];
-            t.Rows.Add(r);
+            if (g.Parent is TabPage) ((TabControl)g.Parent.Parent).SelectedTab = (TabPage)g.Parent;
+            g.Focus();
+            Ui.Call(g.FindForm(), "btnNew_Click");
+            int row = g.CurrentCell.RowIndex;
+            for (int i = 0; i < nameValues.Length; i += 2)
+            {
+                g.CurrentCell = g.Rows[row].Cells[nameValues[i]];
+                g.BeginEdit(true);
+                var list = g.EditingControl as ComboBox;
+                if (list != null) list.SelectedIndex = list.Items.Cast<object>().Select(list.GetItemText).ToList().IndexOf(nameValues[i + 1]);
+                else g.EditingControl.Text = nameValues[i + 1];
+                g.EndEdit();
+            }
         }
 
         /// <summary>
@@ -35,16 +47,17 @@ namespace Banquet.Tests
         }
 
         [Fact]
-        public void PickListSearchNarrowsAndReturnsChosenKeyOrEmptyOnEsc()
+        public void PickListOpensWithItsHeadingsSearchNarrowsAndReturnsChosenKeyOrEmptyOnEsc()
         {
             string a = Guest(tag + " Anand"), b = Guest(tag + " Bela");
             Guest("other " + DateTime.Now.Ticks);
             int all = 0, narrowed = 0;
             var err = new Exception[1];
-            string picked = null;
+            string picked = null, headings = null;
             Ui.Run(() => picked = global.objmain.Help_TwoColumn("POS_Guest", "ID", "GuestName", "Guest ID", "Guest Name", "Guest Help", 100, 100, "flag='B'"), Answer(f =>
             {
                 var grid = Ui.Get<DataGridView>(f, "grdHelp");
+                headings = grid.Columns[0].HeaderText + "|" + grid.Columns[1].HeaderText;
                 all = grid.Rows.Count;
                 Ui.Get<TextBox>(f, "txtSearch").Text = tag.ToUpper();
                 narrowed = grid.Rows.Count;
@@ -52,6 +65,7 @@ namespace Banquet.Tests
                 Ui.Call(f, "btnOK_Click");
             }, err));
             Assert.Null(err[0]);
+            Assert.Equal("Guest ID|Guest Name", headings);
             Assert.Equal(b, picked);
             Assert.Equal(2, narrowed);
             Assert.True(all > 2);
@@ -63,8 +77,7 @@ namespace Banquet.Tests
         [Fact]
         public void TaxStructureWithDependentLineIsAppliedByCalculateTax()
         {
-            string vat = Ui.Scalar("insert into POS_TAXCODE(TaxName) values(@p0) returning ID", tag + " VAT").ToString();
-            string cess = Ui.Scalar("insert into POS_TAXCODE(TaxName) values(@p0) returning ID", tag + " Cess").ToString();
+            Ui.Sql("insert into POS_TAXCODE(TaxName) values(@p0),(@p1) returning ID", tag + " VAT", tag + " Cess");
             var err = new Exception[1];
             var msgs = Ui.Run(() => global.objmain.ShowTaxStructureMaster("E"), Answer(f =>
             {
@@ -72,8 +85,8 @@ namespace Banquet.Tests
                 Add(grids[0], "TaxStruName", tag + " stru");
                 Ui.Call(f, "btnSave_Click");
                 grids[0].CurrentCell = grids[0].Rows.Cast<DataGridViewRow>().First(r => (r.Cells[0].Value ?? "").ToString() == tag + " stru").Cells[0];
-                Add(grids[1], "TaxSrNo", 1, "TaxCode", vat, "Factor", 10.0, "CalcType", "E", "TaxOn", "Val");
-                Add(grids[1], "TaxSrNo", 2, "TaxCode", cess, "Factor", 50.0, "CalcType", "E", "TaxOn", "Dep", "taxNo", 1);
+                Add(grids[1], "TaxSrNo", "1", "TaxCode", tag + " VAT", "Factor", "10", "CalcType", "Exclusive", "TaxOn", "Value");
+                Add(grids[1], "TaxSrNo", "2", "TaxCode", tag + " Cess", "Factor", "50", "CalcType", "Exclusive", "TaxOn", "Tax of Sr No", "taxNo", "1");
                 Ui.Call(f, "btnSave_Click");
             }, err));
             Assert.Null(err[0]);

@@ -12,7 +12,7 @@ namespace Banquet.Tests
         static readonly string tag = "h3m" + DateTime.Now.Ticks % 1000000;
 
         /// <summary>Shows the master, types the rows into its grid editors (one array per grid) and saves.</summary>
-        static System.Collections.Generic.List<string> Enter(Main.frmMaster frm, params object[][] rows)
+        static System.Collections.Generic.List<string> Enter(Main.frmMaster frm, params string[][] rows)
         {
             Ui.Run(() => frm.Show());
             var grids = Ui.Get<Main.MasterGrid[]>(frm, "grids");
@@ -38,8 +38,8 @@ namespace Banquet.Tests
         [Fact]
         public void VenuesAreSavedAndAnInactiveOneIsLeftOutOfBilling()
         {
-            Assert.Empty(Enter(new frmVenueMaster(), new object[] { "V_Name", tag + " hall", "V_Rate", 5000.0, "Status", "A" }));
-            Enter(new frmVenueMaster(), new object[] { "V_Name", tag + " lawn", "Status", "I" });
+            Assert.Empty(Enter(new frmVenueMaster(), new[] { "V_Name", tag + " hall", "V_Rate", "5000", "Status", "Active" }));
+            Enter(new frmVenueMaster(), new[] { "V_Name", tag + " lawn", "Status", "Inactive" });
             Assert.Equal(5000.0, Convert.ToDouble(Ui.Scalar("select V_Rate from POS_BNQ_VENUE_MST where V_Name=@p0", tag + " hall")));
             var venues = BillingList("cbovenue", "V_Name");
             Assert.Contains(tag + " hall", venues);
@@ -49,8 +49,8 @@ namespace Banquet.Tests
         [Fact]
         public void InactiveFunctionIsLeftOutOfBilling()
         {
-            Enter(new frmfunctionmaster(), new object[] { "F_Name", tag + " party", "Status", "A" });
-            Enter(new frmfunctionmaster(), new object[] { "F_Name", tag + " old", "Status", "I" });
+            Enter(new frmfunctionmaster(), new[] { "F_Name", tag + " party", "Status", "Active" });
+            Enter(new frmfunctionmaster(), new[] { "F_Name", tag + " old", "Status", "Inactive" });
             var functions = BillingList("cbofunction", "F_Name");
             Assert.Contains(tag + " party", functions);
             Assert.DoesNotContain(tag + " old", functions);
@@ -59,7 +59,7 @@ namespace Banquet.Tests
         [Fact]
         public void AccessoriesAndOpenItemsAreSavedOnOneScreenAndInactiveOnesLeftOut()
         {
-            Enter(new frmassessries(), new object[] { "A_Name", tag + " mic", "A_Rate", 300.0, "Status", "A" }, new object[] { "O_Name", tag + " cake", "Status", "I" });
+            Enter(new frmassessries(), new[] { "A_Name", tag + " mic", "A_Rate", "300", "Status", "Active" }, new[] { "O_Name", tag + " cake", "Status", "Inactive" });
             Assert.Contains(tag + " mic", BillingList("cboaccessories", "A_Name"));
             Assert.Equal("I", Ui.Scalar("select Status from POS_BNQ_OPEN_MST where O_Name=@p0", tag + " cake"));
             Assert.DoesNotContain(tag + " cake", BillingList("cboopenitem", "o_Name"));
@@ -68,19 +68,15 @@ namespace Banquet.Tests
         [Fact]
         public void MenuFillsTheBillingMenuTreeInOrder()
         {
-            Enter(new frmMenuType(), new object[] { "G_Name", tag + " Sweets", "G_Order", 2, "Status", "A" }, null, null, null);
-            Enter(new frmMenuType(), new object[] { "G_Name", tag + " Starters", "G_Order", 1, "Status", "A" });
-            string sweets = Code("select G_Code from POS_BNQ_GROUP_MST where G_Name=@p0", tag + " Sweets");
-            string starters = Code("select G_Code from POS_BNQ_GROUP_MST where G_Name=@p0", tag + " Starters");
-            Enter(new frmMenuType(), null, new object[] { "C_Name", tag + " Hot", "C_Group", starters, "C_Order", 1, "Status", "A" });
-            Enter(new frmMenuType(), null, new object[] { "C_Name", tag + " Cold", "C_Group", sweets, "C_Order", 1, "Status", "A" });
-            string hot = Code("select C_Code from POS_BNQ_CATEGORY_MST where C_Name=@p0", tag + " Hot");
-            string cold = Code("select C_Code from POS_BNQ_CATEGORY_MST where C_Name=@p0", tag + " Cold");
-            Enter(new frmMenuType(), null, null, new object[] { "I_Name", tag + " Soup", "Category", hot, "I_Order", 2, "Status", "A" });
-            Enter(new frmMenuType(), null, null, new object[] { "I_Name", tag + " Tikka", "Category", hot, "I_Order", 1, "Status", "A" });
-            Enter(new frmMenuType(), null, null, new object[] { "I_Name", tag + " Kulfi", "Category", cold, "I_Order", 1, "Status", "A" });
+            Enter(new frmMenuType(), new[] { "G_Name", tag + " Sweets", "G_Order", "2", "Status", "Active" }, null, null, null);
+            Enter(new frmMenuType(), new[] { "G_Name", tag + " Starters", "G_Order", "1", "Status", "Active" });
+            Enter(new frmMenuType(), null, new[] { "C_Name", tag + " Hot", "C_Group", tag + " Starters", "C_Order", "1", "Status", "Active" });
+            Enter(new frmMenuType(), null, new[] { "C_Name", tag + " Cold", "C_Group", tag + " Sweets", "C_Order", "1", "Status", "Active" });
+            Enter(new frmMenuType(), null, null, new[] { "I_Name", tag + " Soup", "Category", tag + " Hot", "I_Order", "2", "Status", "Active" });
+            Enter(new frmMenuType(), null, null, new[] { "I_Name", tag + " Tikka", "Category", tag + " Hot", "I_Order", "1", "Status", "Active" });
+            Enter(new frmMenuType(), null, null, new[] { "I_Name", tag + " Kulfi", "Category", tag + " Cold", "I_Order", "1", "Status", "Active" });
             foreach (string item in new[] { "Soup", "Tikka", "Kulfi" })
-                Enter(new frmMenuType(), null, null, null, new object[] { "Name", tag + " Gold", "Itemcode", Code("select I_Code from POS_BNQ_ITEM_MST where I_Name=@p0", tag + " " + item), "Status", "A" });
+                Enter(new frmMenuType(), null, null, null, new[] { "Name", tag + " Gold", "Itemcode", tag + " " + item, "Status", "Active" });
             var frm = new frmBilling();
             Ui.Run(() => frm.Show());
             Ui.Run(() => Ui.Get<ComboBox>(frm, "cbomenu").SelectedValue = tag + " Gold");
@@ -95,7 +91,7 @@ namespace Banquet.Tests
         [Fact]
         public void GuestIsFoundByBillingGuestHelpAndFindguestname()
         {
-            Enter(new frmGuestMaster(), new object[] { "GuestName", tag + " Meera", "Phone", "98450", "DOB", new DateTime(1990, 5, 17) });
+            Enter(new frmGuestMaster(), new[] { "GuestName", tag + " Meera", "Phone", "98450", "DOB", "17/05/1990" });
             string id = Code("select ID from POS_Guest where GuestName=@p0 and Flag='B'", tag + " Meera");
             Assert.Equal(tag + " Meera", global.findguestname(id));
             var frm = new frmBilling();
@@ -113,7 +109,7 @@ namespace Banquet.Tests
         [Fact]
         public void CompanyIsSavedAsFlagC()
         {
-            Enter(new frmCompanyMaster(), new object[] { "GuestName", tag + " Acme", "GSTIN_NO", "29ABC" });
+            Enter(new frmCompanyMaster(), new[] { "GuestName", tag + " Acme", "GSTIN_NO", "29ABC" });
             string id = Code("select ID from POS_Guest where GuestName=@p0 and Flag='C'", tag + " Acme");
             Assert.Equal(tag + " Acme", global.findcompanyname(id));
         }
@@ -121,7 +117,7 @@ namespace Banquet.Tests
         [Fact]
         public void GuestWithoutNameIsRefused()
         {
-            var messages = Enter(new frmGuestMaster(), new object[] { "GuestName", "", "Phone", tag });
+            var messages = Enter(new frmGuestMaster(), new[] { "GuestName", "", "Phone", tag });
             Assert.Equal(new[] { "Enter Guest" }, messages);
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from POS_Guest where Phone=@p0", tag)));
         }

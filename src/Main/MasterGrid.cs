@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
@@ -44,12 +45,13 @@ namespace Main
             name = cols.First(c => c.Kind != "code");
             Dock = DockStyle.Fill;
             AutoGenerateColumns = false;
+            AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
             BackgroundColor = Banquet.global.objmain.Get_grdbackcolor();
             AlternatingRowsDefaultCellStyle.BackColor = Banquet.global.objmain.Get_grdforecolor();
             foreach (MasterColumn c in cols)
             {
-                DataGridViewColumn col = c.Kind == "combo" ? new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing } : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                DataGridViewColumn col = c.Kind == "combo" ? new DataGridViewComboBoxColumn { CellTemplate = new ComboCell(), DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing } : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                 col.ReadOnly = c.Kind == "code";
                 col.Name = col.DataPropertyName = c.Name;
                 col.HeaderText = c.Heading;
@@ -98,6 +100,15 @@ namespace Main
                 if (data.Rows[i][0].Equals(current)) CurrentCell = Rows[i].Cells[0];
         }
 
+        /// <summary>A new row at the end (none while the grid is read-only), the cursor on its name cell.</summary>
+        public void AddRow()
+        {
+            if (ReadOnly) return;
+            data.Rows.Add(data.NewRow());
+            Focus();
+            CurrentCell = Rows[Rows.Count - 1].Cells[name.Name];
+        }
+
         /// <summary>Saves new and changed rows (a new row left empty is skipped); refuses them all with a message when one has no name.</summary>
         public bool SaveRows()
         {
@@ -133,6 +144,17 @@ namespace Main
             }
             LoadRows();
             return true;
+        }
+    }
+
+    /// <summary>A list cell that stores the value of the item picked by its shown name (Mono keeps the name).</summary>
+    public class ComboCell : DataGridViewComboBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            DataTable list = (DataTable)((DataGridViewComboBoxColumn)OwningColumn).DataSource;
+            DataRow item = list.Rows.Cast<DataRow>().FirstOrDefault(r => r[1].ToString() == Convert.ToString(formattedValue));
+            return item == null ? DBNull.Value : item[0];
         }
     }
 }

@@ -28,7 +28,6 @@ namespace Main
             this.widths = widths;
             Text = lblCaption.Text = title;
             Location = new Point(x, y);
-            FillGrid();
         }
 
         private void FillGrid()
@@ -95,6 +94,7 @@ namespace Main
         {
             Banquet.global.setFormLabel(this);
             lblCaption.ForeColor = Banquet.global.objmain.Get_captioncolor();
+            FillGrid();
             ColorButton();
         }
 

@@ -4,6 +4,7 @@ namespace Main
     {
         protected System.Windows.Forms.Label lblCaption;
         protected System.Windows.Forms.Panel pnlGrids;
+        protected System.Windows.Forms.Button btnNew;
         protected System.Windows.Forms.Button btnSave;
         protected System.Windows.Forms.Button btnClose;
 
@@ -11,6 +12,7 @@ namespace Main
         {
             lblCaption = new System.Windows.Forms.Label();
             pnlGrids = new System.Windows.Forms.Panel();
+            btnNew = new System.Windows.Forms.Button();
             btnSave = new System.Windows.Forms.Button();
             btnClose = new System.Windows.Forms.Button();
             SuspendLayout();
@@ -21,6 +23,11 @@ namespace Main
             pnlGrids.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             pnlGrids.Location = new System.Drawing.Point(12, 44);
             pnlGrids.Size = new System.Drawing.Size(760, 450);
+            btnNew.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            btnNew.Location = new System.Drawing.Point(475, 504);
+            btnNew.Size = new System.Drawing.Size(95, 36);
+            btnNew.Text = "&New";
+            btnNew.Click += btnNew_Click;
             btnSave.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             btnSave.Location = new System.Drawing.Point(576, 504);
             btnSave.Size = new System.Drawing.Size(95, 36);
@@ -34,6 +41,7 @@ namespace Main
             ClientSize = new System.Drawing.Size(784, 550);
             Controls.Add(lblCaption);
             Controls.Add(pnlGrids);
+            Controls.Add(btnNew);
             Controls.Add(btnSave);
             Controls.Add(btnClose);
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

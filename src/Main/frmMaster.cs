@@ -14,6 +14,7 @@ namespace Main
     {
         protected MasterGrid[] grids;
         public MasterGrid[] SaveOrder;
+        private MasterGrid current;
 
         public frmMaster()
         {
@@ -28,6 +29,8 @@ namespace Main
         protected void SetGrids(string title, bool stacked, params MasterGrid[] grids)
         {
             this.grids = SaveOrder = grids;
+            current = grids[0];
+            foreach (MasterGrid g in grids) g.Enter += (s, e) => current = (MasterGrid)s;
             Text = lblCaption.Text = title;
             if (grids.Length == 1)
                 pnlGrids.Controls.Add(grids[0]);
@@ -47,6 +50,7 @@ namespace Main
                     page.Controls.Add(g);
                     tabs.TabPages.Add(page);
                 }
+                tabs.SelectedIndexChanged += (s, e) => current = grids[tabs.SelectedIndex];
                 pnlGrids.Controls.Add(tabs);
             }
         }
@@ -57,6 +61,12 @@ namespace Main
             lblCaption.ForeColor = Banquet.global.objmain.Get_captioncolor();
             foreach (MasterGrid g in grids) g.LoadRows();
             ColorButton();
+        }
+
+        /// <summary>A new row in the grid last entered (the tab shown).</summary>
+        protected void btnNew_Click(object sender, EventArgs e)
+        {
+            current.AddRow();
         }
 
         protected void btnSave_Click(object sender, EventArgs e)
