@@ -34,11 +34,18 @@ namespace Banquet.Tests
             return f;
         }
 
+        /// <summary>Picks the item of that value as a user does (under Mono, picking the item already selected changes nothing).</summary>
         static void Pick(frmBilling f, string combo, string value)
         {
             var c = Ui.Get<ComboBox>(f, combo);
-            c.SelectedIndex = -1;
-            c.SelectedValue = value;
+            c.SelectedIndex = c.Items.Cast<DataRowView>().ToList().FindIndex(r => r[c.ValueMember].ToString() == value);
+        }
+
+        /// <summary>Clicks the Delete button of a grid's line.</summary>
+        static void Delete(frmBilling f, string grid, string column, int row)
+        {
+            var g = Ui.Get<DataGridView>(f, grid);
+            Ui.Call(g, "OnCellContentClick", new DataGridViewCellEventArgs(g.Columns[column].Index, row));
         }
 
         static void AddVenue(frmBilling f, string tag, string venue, string rate, string pax, string paxRate)
@@ -124,6 +131,25 @@ namespace Banquet.Tests
         }
 
         [Fact]
+        public void DeletedLinesAreLeftOutOfTheTotalAndTheSave()
+        {
+            Masters("b5");
+            var f = Open();
+            Fill(f, "b5");
+            AddVenue(f, "b5", "V2", "3000", "50", "200"); // the venue just added, picked again
+            Delete(f, "grdvenue", "coldel", 0);
+            Delete(f, "grdacc", "Accdel", 0);
+            Delete(f, "grdopen", "opendel", 0);
+            Assert.Empty(Ui.Run(() => Ui.Call(f, "btnRecalculate_Click")));
+            // the two Lawn lines: 2 x (3000 + 50 x 200) = 26000; on the 20000 of pax, less its inclusive SGST, CGST 1651.38 and CESS 165.14
+            Assert.Equal("27817.00", Ui.Get<Label>(f, "lblGrandtotal").Text);
+            string billNo = Save(f);
+            Assert.Equal("V2b5,V2b5", Ui.Scalar("select string_agg(venue, ',') from POS_BNQ_VENUE_TRN where refno=@p0", billNo));
+            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select (select count(*) from POS_BNQ_ACC_TRN where refno=@p0) + (select count(*) from POS_BNQ_OPEN_TRN where refno=@p0)", billNo)));
+            f.Close();
+        }
+
+        [Fact]
         public void SaveNeedsFunctionAndAddNeedsVenue()
         {
             Masters("b2");
@@ -155,7 +181,7 @@ namespace Banquet.Tests
         }
 
         [Fact]
-        public void LoadedBillIsUpdatedAndTheNextBillIsNew()
+        public void LoadedBillIsUpdatedAndTheNextBillIsNewWithTheSameFunctionPickedAgain()
         {
             Masters("b4");
             var f = Open();
@@ -171,9 +197,10 @@ namespace Banquet.Tests
             Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("select count(*) from POS_BNQ_ACC_TRN where refno=@p0", billNo)));
             Assert.Equal(next, Ui.Scalar("select Bill_No from POS_BNQ_Config"));
 
-            Fill(f, "b4");
+            Fill(f, "b4"); // the same function and menu picked again
             Assert.Equal(next, Save(f));
             Assert.Equal(2L, Convert.ToInt64(Ui.Scalar("select count(*) from POS_BNQ_VENUE_TRN where refno=@p0", next)));
+            Assert.Equal("Fb4", Ui.Scalar("select FUN_Code from POS_BNQ_TRAN where REF_NO=@p0", next));
             f.Close();
         }
     }

@@ -579,8 +579,7 @@ namespace Banquet
             lblBillNo.Text = global.FindNextRefNo("Bill_No");
             txtGuestID.Text = "";
             lblGuestName.Text = "";
-            cbofunction.Text = "";
-            cbomenu.Text = "";
+            frmenquary.Clear(cbofunction, cbomenu);
             txtnofpax.Text = "";
             txtpaxcharge.Text = "";
             txtremark.Text = "";
@@ -1310,7 +1309,7 @@ namespace Banquet
                 row.Cells[11].Value = txtpaxcharge.Text;
                 row.Cells[12].Value = cbopaxtax.SelectedValue.ToString();
                 grdvenue.Rows.Add(row);
-                cbovenue.Text = "";
+                frmenquary.Clear(cbovenue);
                 txtVenueRate.Text = "";
                 txtveneremark.Text = "";
                 // Both tax boxes are cleared after adding, so the configured pax tax has to be
@@ -1357,7 +1356,7 @@ namespace Banquet
                 grdacc.Rows.Add(row);
                 // Only the item, qty and rate are cleared; tax, remark and discount carry over to
                 // the next accessory. The open-item tab clears all its fields instead.
-                cboaccessories.Text = "";
+                frmenquary.Clear(cboaccessories);
                 txtaccqty.Text = "";
                 txtaccrate.Text = "";
             }
@@ -1392,12 +1391,12 @@ namespace Banquet
                 row.Cells[7].Value = txtopenremark.Text;
                 row.Cells[8].Value = txtopendisc.Text;
                 grdopen.Rows.Add(row);
-                cboopenitem.Text = "";
+                frmenquary.Clear(cboopenitem);
                 txtopenqty.Text = "";
                 txtopenrate.Text = "";
                 txtopenremark.Text = "";
                 txtopendisc.Text = "";
-                cboopentax.Text = "";
+                frmenquary.Clear(cboopentax);
             }
         }
 
@@ -2449,6 +2448,7 @@ namespace Banquet
             grdvenue.Size = new System.Drawing.Size(482, 233);
             grdvenue.TabIndex = 34;
             grdvenue.CellPainting += grdvenue_CellPainting;
+            grdvenue.CellContentClick += frmenquary.grid_CellContentClick;
             // 
             // colvenue
             // 
@@ -2769,6 +2769,7 @@ namespace Banquet
             grdacc.Size = new System.Drawing.Size(474, 312);
             grdacc.TabIndex = 33;
             grdacc.CellPainting += grdacc_CellPainting;
+            grdacc.CellContentClick += frmenquary.grid_CellContentClick;
             // 
             // Accessory
             // 
@@ -3074,6 +3075,7 @@ namespace Banquet
             grdopen.Size = new System.Drawing.Size(474, 316);
             grdopen.TabIndex = 42;
             grdopen.CellPainting += grdopen_CellPainting;
+            grdopen.CellContentClick += frmenquary.grid_CellContentClick;
             // 
             // grdopenitem
             // 

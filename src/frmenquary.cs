@@ -133,7 +133,7 @@ namespace Banquet
         /// Empties the boxes. Under Mono the first -1 on a bound box that had a value only moves it
         /// back to row 0, so it is set twice.
         /// </summary>
-        private static void Clear(params ComboBox[] boxes)
+        internal static void Clear(params ComboBox[] boxes)
         {
             foreach (ComboBox cbo in boxes)
             {
@@ -341,7 +341,7 @@ namespace Banquet
         }
 
         /// <summary>The Delete button of a line removes it.</summary>
-        private void grid_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        internal static void grid_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView grid = (DataGridView)sender;
             if (e.RowIndex >= 0 && grid.Columns[e.ColumnIndex] is DataGridViewButtonColumn && !grid.Rows[e.RowIndex].IsNewRow)
