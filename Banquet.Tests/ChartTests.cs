@@ -30,7 +30,7 @@ namespace Banquet.Tests
         {
             f.Show();
             Ui.Get<DateTimePicker>(f, "dtpMonth").Value = new DateTime(2031, 3, 20);
-            DataGridViewRow row = Ui.Get<DataGridView>(f, "grdChart").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "h5 Chart Venue");
+            DataGridViewRow row = Ui.Get<DataGridView>(f, "grdChart").Rows.Cast<DataGridViewRow>().Single(r => (string)r.HeaderCell.Value == "h5 Chart Venue");
             f.Close();
             return Convert.ToString(row.Cells[14].Value);
         }

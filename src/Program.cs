@@ -16,6 +16,9 @@ namespace Banquet
             Application.SetCompatibleTextRenderingDefault(false);
             global.MDIBNQ = new mdibanquet();
             global.objmain.Set_MdiBNQ(global.MDIBNQ);
+            // Maximized needs a window manager; without one (xvfb-run) the screen's working area is taken.
+            global.MDIBNQ.StartPosition = FormStartPosition.Manual;
+            global.MDIBNQ.Bounds = Screen.PrimaryScreen.WorkingArea;
             Application.Run(global.MDIBNQ);
         }
     }

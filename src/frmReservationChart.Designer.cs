@@ -70,7 +70,6 @@ namespace Banquet
             this.grdChart.Location = new System.Drawing.Point(12, 78);
             this.grdChart.Name = "grdChart";
             this.grdChart.ReadOnly = true;
-            this.grdChart.RowHeadersVisible = false;
             this.grdChart.Size = new System.Drawing.Size(980, 560);
             this.grdChart.TabIndex = 2;
             // 

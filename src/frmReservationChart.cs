@@ -90,9 +90,11 @@ namespace Banquet
             DateTime from = new DateTime(dtpMonth.Value.Year, dtpMonth.Value.Month, 1);
             grdChart.Rows.Clear();
             grdChart.Columns.Clear();
+            // The venue is shown as each row's header, which stays in view when the days are scrolled (Mono ignores Frozen).
             grdChart.Columns.Add("Venue", "Venue");
-            grdChart.Columns[0].Frozen = true;
-            grdChart.Columns[0].Width = 140;
+            grdChart.Columns[0].Visible = false;
+            grdChart.TopLeftHeaderCell.Value = "Venue";
+            grdChart.RowHeadersWidth = 140;
             for (DateTime d = from; d < from.AddMonths(1); d = d.AddDays(1))
             {
                 grdChart.Columns.Add("D" + d.Day, d.ToString("dd ddd"));
@@ -101,7 +103,9 @@ namespace Banquet
             Dictionary<string, int> rows = new Dictionary<string, int>();
             foreach (DataRow dr in global.GetDataTable("select V_CODE,V_Name from POS_BNQ_VENUE_MST where status='A' order by V_Name", "tbl").Rows)
             {
-                rows[dr["V_CODE"].ToString()] = grdChart.Rows.Add(dr["V_Name"].ToString());
+                int row = grdChart.Rows.Add(dr["V_Name"].ToString());
+                grdChart.Rows[row].HeaderCell.Value = dr["V_Name"].ToString();
+                rows[dr["V_CODE"].ToString()] = row;
             }
             SqlDataAdapter da = new SqlDataAdapter("select distinct v.Venue,v.FUN_DAT,t.REF_NO,g.GuestName from POS_BNQ_VENUE_TRN v inner join POS_BNQ_TRAN t on t.REF_NO=v.REFNO and t.TRN_TYP=v.FLAG left outer join POS_Guest g on g.ID=t.GuestID and g.Flag='B' where v.FLAG=@TRN_TYP and t.STS<>'C' and v.FUN_DAT>=@FromDate and v.FUN_DAT<@ToDate order by t.REF_NO", global.conn);
             da.SelectCommand.Parameters.AddWithValue("@TRN_TYP", TRN_TYP);
