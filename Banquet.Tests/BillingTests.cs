@@ -150,6 +150,14 @@ namespace Banquet.Tests
         }
 
         [Fact]
+        public void ScreenLiesWithinTheMainWindowsArea()
+        {
+            var f = Open();
+            Assert.All(f.Controls.Cast<Control>(), c => Assert.True(c.Right <= global.objmain.Get_Mdi_width(), c.Name + " ends at " + c.Right));
+            f.Close();
+        }
+
+        [Fact]
         public void SaveNeedsFunctionAndAddNeedsVenue()
         {
             Masters("b2");

@@ -3451,7 +3451,7 @@ namespace Banquet
             // frmBilling
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
-            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             ClientSize = new System.Drawing.Size(1016, 733);
             Controls.Add(btnincnew);
             Controls.Add(cboincharge);
