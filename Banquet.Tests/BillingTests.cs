@@ -92,42 +92,50 @@ namespace Banquet.Tests
         public void BillIsCalculatedAndSavedAsShown()
         {
             Masters("b1");
-            var f = Open();
-            string billNo = Ui.Get<Label>(f, "lblBillNo").Text;
-            Fill(f, "b1");
-            Ui.Get<TextBox>(f, "txtvenediscper").Text = "10";
-            Ui.Get<TextBox>(f, "txtpaxdiscper").Text = "5";
-            Assert.Empty(Ui.Run(() => Ui.Call(f, "btnRecalculate_Click")));
-            // 63250 sub total; CGST 4561.93 and CESS 456.19 are added, SGST is inclusive.
-            Assert.Equal("68268.00", Ui.Get<Label>(f, "lblGrandtotal").Text);
-            var shown = Ui.Get<DataGridView>(f, "grdsubtotal").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
-                .ToDictionary(r => r.Cells[0].Value.ToString(), r => r.Cells[1].Value.ToString());
-            Assert.Equal("63250.00", shown["Sub Total"]);
-            Assert.Equal("4561.93", shown["CGST b1"]);
-            Assert.Equal("0.00", shown["SGST b1"]);
-            Assert.Equal("456.19", shown["CESS b1"]);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            // a month-first machine reads the grid's 21/05/2031 back as the 21st of May
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                var f = Open();
+                string billNo = Ui.Get<Label>(f, "lblBillNo").Text;
+                Ui.Get<DateTimePicker>(f, "dtpfundate").Value = new DateTime(2031, 5, 21);
+                Fill(f, "b1");
+                Ui.Get<TextBox>(f, "txtvenediscper").Text = "10";
+                Ui.Get<TextBox>(f, "txtpaxdiscper").Text = "5";
+                Assert.Empty(Ui.Run(() => Ui.Call(f, "btnRecalculate_Click")));
+                // 63250 sub total; CGST 4561.93 and CESS 456.19 are added, SGST is inclusive.
+                Assert.Equal("68268.00", Ui.Get<Label>(f, "lblGrandtotal").Text);
+                var shown = Ui.Get<DataGridView>(f, "grdsubtotal").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .ToDictionary(r => r.Cells[0].Value.ToString(), r => r.Cells[1].Value.ToString());
+                Assert.Equal("63250.00", shown["Sub Total"]);
+                Assert.Equal("4561.93", shown["CGST b1"]);
+                Assert.Equal("0.00", shown["SGST b1"]);
+                Assert.Equal("456.19", shown["CESS b1"]);
 
-            Assert.Equal(billNo, Save(f));
-            DataRow h = Ui.Sql("select * from POS_BNQ_TRAN where REF_NO=@p0", billNo).Rows[0];
-            Assert.Equal("B", h["TRN_TYP"]);
-            Assert.Equal("Gb1", h["GuestID"]);
-            Assert.Equal("Fb1", h["FUN_Code"]);
-            Assert.Equal("Menu b1", h["Menu"]);
-            Assert.Equal(68268.0, Convert.ToDouble(h["Total"]));
-            Assert.Equal(800 + 2750, Convert.ToDouble(h["Discount"]), 6);
-            Assert.Equal(2L, Convert.ToInt64(Ui.Scalar("select count(*) from POS_BNQ_VENUE_TRN where refno=@p0 and flag='B'", billNo)));
-            Assert.Equal(5.0, Convert.ToDouble(Ui.Scalar("select max(Pax_Disc) from POS_BNQ_VENUE_TRN where refno=@p0", billNo)));
-            Assert.Equal(2, Convert.ToInt32(Ui.Scalar("select QTY from POS_BNQ_ACC_TRN where refno=@p0 and FLAG='B'", billNo)));
-            Assert.Equal(50.0, Convert.ToDouble(Ui.Scalar("select Rate from POS_BNQ_OPEN_TRN where refno=@p0 and FLAG='B'", billNo)));
-            var taxes = Ui.Sql("select TAXCODE,TaxAmt from POS_BNQ_TAX_TRN where Bill_No=@p0", billNo).Rows.Cast<DataRow>()
-                .ToDictionary(r => r[0].ToString(), r => Convert.ToDouble(r[1]));
-            Assert.Equal(4561.93, taxes["Cb1"], 6);
-            Assert.Equal(4561.93, taxes["Sb1"], 6);
-            Assert.Equal(456.19, taxes["Xb1"], 6);
-            Assert.Equal(global.GenNextNumber(billNo), Ui.Scalar("select Bill_No from POS_BNQ_Config"));
-            Assert.Equal(global.GenNextNumber(billNo), Ui.Get<Label>(f, "lblBillNo").Text);
-            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from POS_BNQ_TMP_VENUE_MST")) + Convert.ToInt64(Ui.Scalar("select count(*) from POS_BNQ_TMP_OTHER_MST")));
-            f.Close();
+                Assert.Equal(billNo, Save(f));
+                DataRow h = Ui.Sql("select * from POS_BNQ_TRAN where REF_NO=@p0", billNo).Rows[0];
+                Assert.Equal("B", h["TRN_TYP"]);
+                Assert.Equal("Gb1", h["GuestID"]);
+                Assert.Equal("Fb1", h["FUN_Code"]);
+                Assert.Equal("Menu b1", h["Menu"]);
+                Assert.Equal(68268.0, Convert.ToDouble(h["Total"]));
+                Assert.Equal(800 + 2750, Convert.ToDouble(h["Discount"]), 6);
+                Assert.Equal(2L, Convert.ToInt64(Ui.Scalar("select count(*) from POS_BNQ_VENUE_TRN where refno=@p0 and flag='B' and FUN_DAT='2031-05-21'", billNo)));
+                Assert.Equal(5.0, Convert.ToDouble(Ui.Scalar("select max(Pax_Disc) from POS_BNQ_VENUE_TRN where refno=@p0", billNo)));
+                Assert.Equal(2, Convert.ToInt32(Ui.Scalar("select QTY from POS_BNQ_ACC_TRN where refno=@p0 and FLAG='B'", billNo)));
+                Assert.Equal(50.0, Convert.ToDouble(Ui.Scalar("select Rate from POS_BNQ_OPEN_TRN where refno=@p0 and FLAG='B'", billNo)));
+                var taxes = Ui.Sql("select TAXCODE,TaxAmt from POS_BNQ_TAX_TRN where Bill_No=@p0", billNo).Rows.Cast<DataRow>()
+                    .ToDictionary(r => r[0].ToString(), r => Convert.ToDouble(r[1]));
+                Assert.Equal(4561.93, taxes["Cb1"], 6);
+                Assert.Equal(4561.93, taxes["Sb1"], 6);
+                Assert.Equal(456.19, taxes["Xb1"], 6);
+                Assert.Equal(global.GenNextNumber(billNo), Ui.Scalar("select Bill_No from POS_BNQ_Config"));
+                Assert.Equal(global.GenNextNumber(billNo), Ui.Get<Label>(f, "lblBillNo").Text);
+                Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from POS_BNQ_TMP_VENUE_MST")) + Convert.ToInt64(Ui.Scalar("select count(*) from POS_BNQ_TMP_OTHER_MST")));
+                f.Close();
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]

@@ -31,7 +31,7 @@ namespace Banquet.Tests
             Assert.Null(global.ExecuteScalar("select nosuch from t_types"));
             Assert.Null(global.GetDataTable("select * from nosuch", "tbl"));
             Assert.Null(global.GetDataset("select * from nosuch", "tbl"));
-            global.ExecuteNonQuery("insert into nosuch values (1)");
+            Assert.Contains("nosuch", Assert.Single(Ui.Run(() => global.ExecuteNonQuery("insert into nosuch values (1)"))));
             Assert.Equal("abc", global.ExecuteScalar("select s from t_types where i=7"));
         }
 
@@ -78,12 +78,14 @@ namespace Banquet.Tests
         {
             Ui.Sql("insert into POS_Taxstru(ID,TaxStruName,Modules) values ('GR1','GST incl gr','E'),('GR2','GST excl gr','E')");
             Ui.Sql("insert into POS_TAXCODE(ID,TaxName) values ('GRT','Tax gr')");
-            Ui.Sql("insert into POS_TaxstruTrn(taxstrucode,TaxSrNo,TaxCode,factor,CalcType,TaxOn) values ('GR1',1,'GRT',9,'I','Val'),('GR1',2,'GRT',9,'I','Val'),('GR2',1,'GRT',18,'E','Val')");
+            Ui.Sql("insert into POS_TaxstruTrn(taxstrucode,TaxSrNo,TaxCode,factor,CalcType,TaxOn) values ('GR1',1,'GRT',9,'I','Val'),('GR1',2,'GRT',9,'I','Val'),('GR2',1,'GRT',18,'E','Val'),('GR3',1,'GRT',5,'I','Val'),('GR3',2,'GRT',10,'E','Val')");
             string inc;
             Assert.Equal(100, global.FindRate(118, "GR1", out inc), 6);
             Assert.Equal("I", inc);
             Assert.Equal(118, global.FindRate(118, "GR2", out inc));
             Assert.Equal("E", inc);
+            Assert.Equal(100, global.FindRate(105, "GR3", out inc), 6);
+            Assert.Equal("I", inc);
             Assert.Equal(118, global.FindRate(118, "none", out inc));
             Assert.Equal("", inc);
             Assert.Equal("GST incl gr", global.getTaxStruDesc("GR1"));
@@ -146,6 +148,19 @@ namespace Banquet.Tests
             Assert.Equal("Napkin", global.FindInventoryItemName("LK1"));
             Assert.Equal("LKU", global.GetUOMCode("Dozen"));
             Assert.Equal("", global.GetUOMCode("Gross"));
+        }
+
+        [Fact]
+        public void PanelControlsScaleWithASmallerParent()
+        {
+            var parent = new System.Windows.Forms.Panel { Width = 512, Height = 384 };
+            var panel = new System.Windows.Forms.Panel();
+            var label = new System.Windows.Forms.Label { Left = 100, Width = 200, Font = new System.Drawing.Font("Arial", 8) };
+            parent.Controls.Add(panel);
+            panel.Controls.Add(label);
+            global.ResizeAllPanel(panel);
+            Assert.Equal(50, label.Left);
+            Assert.Equal(2, label.Font.SizeInPoints, 3);
         }
 
         [Fact]

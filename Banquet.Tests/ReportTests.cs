@@ -67,7 +67,7 @@ namespace Banquet.Tests
         [Fact]
         public void BillPrintShowsLinesTaxesAndFormulas()
         {
-            string g = Guest("TRPT Print Guest"), acc = Id("insert into POS_BNQ_ACC_MST(A_Name) values('TRPT Mike') returning A_Code");
+            string g = Guest("TRPT Print D'Souza"), acc = Id("insert into POS_BNQ_ACC_MST(A_Name) values('TRPT Mike') returning A_Code");
             string fn = Id("insert into POS_BNQ_FUNCTION_MST(F_Name) values('TRPT Party') returning F_Code");
             string tax = Id("insert into POS_TAXCODE(TaxName) values('TRPT GST') returning ID");
             Doc("TRPT-B1", "B", "2031-05-10", g, 236);
@@ -79,7 +79,7 @@ namespace Banquet.Tests
             Show(() => Ui.Call(bill, "btnPrint_Click"));
             Assert.Equal("TRPT-B1", shown.FormulaValue("billno"));
             Assert.Equal("10/05/2031", shown.FormulaValue("billdate"));
-            Assert.Equal("TRPT Print Guest", shown.FormulaValue("buyersname"));
+            Assert.Equal("TRPT Print D'Souza", shown.FormulaValue("buyersname"));
             Assert.Equal("236.00", shown.FormulaValue("billamount"));
             Assert.Equal(new[] { "TRPT Mike", "2", "100" }, grids[0].Rows[0].ItemArray.Take(3).Select(o => o.ToString()));
             Assert.Equal(new[] { "TRPT GST", "200", "36" }, grids.Single(t => t.TableName == "Tax").Rows[0].ItemArray.Select(o => o.ToString()));
@@ -88,21 +88,21 @@ namespace Banquet.Tests
         [Fact]
         public void BillAndReceiptReprintShowTheSavedDocument()
         {
-            string g = Guest("TRPT Reprint Guest");
+            string g = Guest("TRPT Reprint D'Souza");
             string fn = Id("insert into POS_BNQ_FUNCTION_MST(F_Name) values('TRPT Party') returning F_Code");
             Doc("TRPT-B2", "B", "2031-05-11", g, 500);
             Ui.Sql("update POS_BNQ_TRAN set Fun_Code=@p0 where REF_NO='TRPT-B2'", fn);
             Receipt("TRPT-C1", "TRPT-B2", 300);
-            Ui.Sql("update POS_BNQ_REC_TRN set GCode=@p0,Remark='advance' where REC_NO='TRPT-C1'", g);
+            Ui.Sql("update POS_BNQ_REC_TRN set GCode=@p0,Remark='guest''s advance' where REC_NO='TRPT-C1'", g);
             var f = Form<frmDocReprint>("B");
             Ui.Get<TextBox>(f, "txtrefno").Text = "TRPT-B2";
             Show(() => Ui.Call(f, "cmdok_Click"));
-            Assert.Equal("TRPT Reprint Guest", shown.FormulaValue("buyersname"));
+            Assert.Equal("TRPT Reprint D'Souza", shown.FormulaValue("buyersname"));
             Assert.Equal("500.00", shown.FormulaValue("billamount"));
             f = Form<frmDocReprint>("R");
             Ui.Get<TextBox>(f, "txtrefno").Text = "TRPT-C1";
             Show(() => Ui.Call(f, "cmdok_Click"));
-            Assert.Equal(new[] { "TRPT-C1", "20/05/2031", "TRPT Reprint Guest", "300.00", "advance" },
+            Assert.Equal(new[] { "TRPT-C1", "20/05/2031", "TRPT Reprint D'Souza", "300.00", "guest's advance" },
                 new[] { "recno", "recdate", "guestname", "amount", "remark" }.Select(shown.FormulaValue));
         }
 
@@ -121,6 +121,12 @@ namespace Banquet.Tests
             Assert.Contains("TRPT-S1", refs);
             Assert.DoesNotContain("TRPT-S2", refs);
             Assert.DoesNotContain("TRPT-S3", refs);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("hu-HU");
+            try { Show(() => Ui.Call(f, "cmdok_Click")); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Empty(messages);
+            Assert.Contains("TRPT-S1", Col(grids[0], 0));
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
@@ -917,6 +918,7 @@ namespace Banquet
             Brush brush1 = new LinearGradientBrush(e.CellBounds, global.objmain.Get_grdbackcolor(), 
                 global.objmain.Get_grdforecolor(), LinearGradientMode.ForwardDiagonal);
             e.Graphics.FillRectangle(brush1, e.CellBounds);
+            brush1.Dispose();
             // Only the border and content foreground are painted over the gradient. Handled stops
             // the grid from painting its own background on top.
             e.Paint(e.CellBounds, 
@@ -931,6 +933,7 @@ namespace Banquet
             Brush brush1 = new LinearGradientBrush(e.CellBounds, global.objmain.Get_grdbackcolor(), 
                 global.objmain.Get_grdforecolor(), LinearGradientMode.ForwardDiagonal);
             e.Graphics.FillRectangle(brush1, e.CellBounds);
+            brush1.Dispose();
             e.Paint(e.CellBounds, 
                 (DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentForeground));
             e.Handled = true;
@@ -943,6 +946,7 @@ namespace Banquet
             Brush brush1 = new LinearGradientBrush(e.CellBounds, global.objmain.Get_grdbackcolor(), 
                 global.objmain.Get_grdforecolor(), LinearGradientMode.ForwardDiagonal);
             e.Graphics.FillRectangle(brush1, e.CellBounds);
+            brush1.Dispose();
             e.Paint(e.CellBounds, 
                 (DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentForeground));
             e.Handled = true;
@@ -1004,10 +1008,10 @@ namespace Banquet
                             selectCommand.CommandText = "insert into POS_BNQ_TMP_VENUE_MST(Property_ID,IPADD,VCODE,FUN_DAT,FROM_TIME,TO_TIME,RATE,TAX_STRU,Pax,Pax_Charge,Pax_TaxStr,Disc,Pax_Disc) values('" + global.objmain.getPropertyID().ToString() + "','" + global.objmain.Get_IPADD() + "',@VCODE,@FUN_DAT,@FROM_TIME,@TO_TIME,@RATE,@TAX_STRU,@Pax,@Pax_Charge,@Pax_TaxStr,@Disc,@Pax_Disc) ";
                             selectCommand.Parameters.Clear();
                             selectCommand.Parameters.AddWithValue("@VCODE", grdvenue.Rows[index].Cells[6].FormattedValue.ToString());
-                            // The dd/MM/yyyy text from the grid is parsed with the current culture
-                            // and sent again as yyyy/MM/dd. The time cells go back out as HH:mm
-                            // text.
-                            selectCommand.Parameters.AddWithValue("@FUN_DAT", Convert.ToDateTime(grdvenue.Rows[index].Cells[1].FormattedValue.ToString()).ToString("yyyy/MM/dd"));
+                            // The dd/MM/yyyy text from the grid is parsed in the shape it was
+                            // written and sent again as yyyy/MM/dd. The time cells go back out as
+                            // HH:mm text.
+                            selectCommand.Parameters.AddWithValue("@FUN_DAT", DateTime.ParseExact(grdvenue.Rows[index].Cells[1].FormattedValue.ToString(), "dd/MM/yyyy", null).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture));
                             selectCommand.Parameters.AddWithValue("@FROM_TIME", Convert.ToDateTime(grdvenue.Rows[index].Cells[2].FormattedValue.ToString()).ToString("HH:mm"));
                             selectCommand.Parameters.AddWithValue("@TO_TIME", Convert.ToDateTime(grdvenue.Rows[index].Cells[3].FormattedValue.ToString()).ToString("HH:mm"));
                             selectCommand.Parameters.AddWithValue("@RATE", grdvenue.Rows[index].Cells[5].FormattedValue.ToString());
@@ -1071,7 +1075,7 @@ namespace Banquet
                         selectCommand2.Parameters.Add("@IPADD", SqlDbType.NVarChar).Value = 
                             global.objmain.Get_IPADD();
                         selectCommand2.Parameters.Add("@DT", SqlDbType.DateTime).Value = 
-                            dtpBillDate.Value.ToString("yyyy/MM/dd");
+                            dtpBillDate.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                         selectCommand2.Parameters.Add("@GUEST", SqlDbType.NVarChar).Value = 
                             txtGuestID.Text;
                         selectCommand2.Parameters.Add("@COMP", SqlDbType.NVarChar).Value = "";
@@ -1113,7 +1117,7 @@ namespace Banquet
                         selectCommand2.Parameters.Add("@IPADD", SqlDbType.NVarChar).Value = 
                             global.objmain.Get_IPADD();
                         selectCommand2.Parameters.Add("@DT", SqlDbType.DateTime).Value = 
-                            dtpBillDate.Value.ToString("yyyy/MM/dd");
+                            dtpBillDate.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                         selectCommand2.Parameters.Add("@GUEST", SqlDbType.NVarChar).Value = 
                             txtGuestID.Text;
                         selectCommand2.Parameters.Add("@COMP", SqlDbType.NVarChar).Value = "";
@@ -1155,6 +1159,7 @@ namespace Banquet
             Brush brush1 = new LinearGradientBrush(e.CellBounds, global.objmain.Get_grdbackcolor(), 
                 global.objmain.Get_grdforecolor(), LinearGradientMode.ForwardDiagonal);
             e.Graphics.FillRectangle(brush1, e.CellBounds);
+            brush1.Dispose();
             e.Paint(e.CellBounds, 
                 (DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentForeground));
             e.Handled = true;
@@ -1625,15 +1630,16 @@ namespace Banquet
             // indices follow the subreport order in the report file.
             objRpt.Subreports[1].SetDataSource(dataTable2);
             new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", global.conn).Fill(dataSet2);
-            // Formula fields expect string literals, hence the single quotes around each value.
+            // Formula fields expect string literals, hence the single quotes around each value and
+            // the doubled quotes inside the names.
             objRpt.DataDefinition.FormulaFields["billno"].Text = "'" + index1 + "'";
             objRpt.DataDefinition.FormulaFields["billdate"].Text = "'" + str1 + "'";
-            objRpt.DataDefinition.FormulaFields["buyersname"].Text = "'" + str2 + "'";
-            objRpt.DataDefinition.FormulaFields["address"].Text = "'" + str3 + "'";
-            objRpt.DataDefinition.FormulaFields["gstin"].Text = "'" + index2 + "'";
+            objRpt.DataDefinition.FormulaFields["buyersname"].Text = "'" + Report.frmSalesReport.FormulaText(str2) + "'";
+            objRpt.DataDefinition.FormulaFields["address"].Text = "'" + Report.frmSalesReport.FormulaText(str3) + "'";
+            objRpt.DataDefinition.FormulaFields["gstin"].Text = "'" + Report.frmSalesReport.FormulaText(index2) + "'";
             objRpt.DataDefinition.FormulaFields["discount"].Text = "'" + str4 + "'";
             objRpt.DataDefinition.FormulaFields["billamount"].Text = "'" + str5 + "'";
-            objRpt.DataDefinition.FormulaFields["incharge"].Text = "'" + findinchargename(str6) + "'";
+            objRpt.DataDefinition.FormulaFields["incharge"].Text = "'" + Report.frmSalesReport.FormulaText(findinchargename(str6)) + "'";
             objRpt.Subreports[0].SetDataSource(dataSet2.Tables[0]);
             global.objmain.showReportViewer(objRpt);
         }

@@ -390,7 +390,7 @@ namespace Banquet
                             continue;
                         SqlCommand command = Staging("insert into POS_BNQ_TMP_VENUE_MST(Property_ID,IPADD,VCODE,FUN_DAT,FROM_TIME,TO_TIME,RATE,TAX_STRU,Pax,Pax_Charge,Pax_TaxStr,Disc,Pax_Disc) values(@PropertyID,@IPADD,@VCODE,@FUN_DAT,@FROM_TIME,@TO_TIME,@RATE,@TAX_STRU,@Pax,@Pax_Charge,@Pax_TaxStr,@Disc,@Pax_Disc)");
                         command.Parameters.AddWithValue("@VCODE", Cell(row, 6));
-                        command.Parameters.AddWithValue("@FUN_DAT", DateTime.ParseExact(Cell(row, 1), "dd/MM/yyyy", CultureInfo.InvariantCulture).ToString("yyyy/MM/dd"));
+                        command.Parameters.AddWithValue("@FUN_DAT", DateTime.ParseExact(Cell(row, 1), "dd/MM/yyyy", null).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture));
                         command.Parameters.AddWithValue("@FROM_TIME", Cell(row, 2));
                         command.Parameters.AddWithValue("@TO_TIME", Cell(row, 3));
                         command.Parameters.AddWithValue("@RATE", Cell(row, 5));

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 
 namespace Banquet
 {
@@ -134,8 +135,8 @@ namespace Banquet
             }
         }
         /// <summary>
-        /// Errors are discarded, so callers cannot tell whether the statement ran or how many rows
-        /// it touched.
+        /// An error is shown in a message and not passed on, so callers cannot tell whether the
+        /// statement ran or how many rows it touched.
         /// </summary>
         public static void ExecuteNonQuery(string strsql)
         {
@@ -146,7 +147,7 @@ namespace Banquet
                 cmd.Connection = conn;
                 cmd.ExecuteNonQuery();
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message.ToString()); }
         }
         /// <summary>
         /// Splits a reference into the prefix before its first digit and a numeric tail, then
@@ -207,7 +208,7 @@ namespace Banquet
             strstru.SelectCommand.Parameters.AddWithValue("@taxstrucode", taxstru ?? "");
             DataSet dsstru = new DataSet();
             strstru.Fill(dsstru);
-            // incextra is overwritten on every row, so it ends with the type of the last row read.
+            // One inclusive row makes incextra "I", whatever the order of the rows.
             foreach (DataRow drowstru in dsstru.Tables[0].Rows)
             {
                 if (drowstru["CalcType"].ToString() == "I")
@@ -215,7 +216,7 @@ namespace Banquet
                     incid = incid + Convert.ToDouble(drowstru["factor"]);
                     incextra = "I";
                 }
-                else
+                else if (incextra != "I")
                 {
                     incextra = "E";
                 }
@@ -421,6 +422,7 @@ namespace Banquet
         /// </summary>
         public static void SMSWHATSAPPEMAIL(string Mobile, string items, string guestname, string BillNo, string Amount)
         {
+            SqlDataReader dr = null;
             try
             {
                 string smsMsg = "";
@@ -431,7 +433,7 @@ namespace Banquet
 
                 cmd.CommandText = "Select ACT_SMS,ACT_SMSBillingGuest,ACT_SMSBillingManagement,SMS_PORT,msg_billingGuest from POS_Config";
                 cmd.Connection = conn;
-                SqlDataReader dr = cmd.ExecuteReader();
+                dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
                     if (Convert.ToBoolean(dr["ACT_SMS"]) == true)
@@ -461,7 +463,7 @@ namespace Banquet
                             cmd.Parameters.AddWithValue("@MSG", smsMsg);
                             // DT is the application's system date as a yyyy/MM/dd string, not the
                             // current clock time.
-                            cmd.Parameters.AddWithValue("@DT", objmain.Get_SYSDATE().ToString("yyyy/MM/dd"));
+                            cmd.Parameters.AddWithValue("@DT", objmain.Get_SYSDATE().ToString("yyyy/MM/dd", CultureInfo.InvariantCulture));
                             cmd.Parameters.AddWithValue("@NUM", Mobile ?? "");
                             cmd.ExecuteNonQuery();
                         }
@@ -477,7 +479,7 @@ namespace Banquet
                                 cmd.Connection = conn;
                                 cmd.Parameters.Clear();
                                 cmd.Parameters.AddWithValue("@MSG", smsMsg);
-                                cmd.Parameters.AddWithValue("@DT", objmain.Get_SYSDATE().ToString("yyyy/MM/dd"));
+                                cmd.Parameters.AddWithValue("@DT", objmain.Get_SYSDATE().ToString("yyyy/MM/dd", CultureInfo.InvariantCulture));
                                 cmd.Parameters.AddWithValue("@NUM", drr["Description"].ToString());
                                 cmd.ExecuteNonQuery();
                             }
@@ -519,7 +521,7 @@ namespace Banquet
                             cmd.Connection = conn;
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@MSG", smsMsg);
-                            cmd.Parameters.AddWithValue("@DT", objmain.Get_SYSDATE().ToString("yyyy/MM/dd"));
+                            cmd.Parameters.AddWithValue("@DT", objmain.Get_SYSDATE().ToString("yyyy/MM/dd", CultureInfo.InvariantCulture));
                             cmd.Parameters.AddWithValue("@NUM", Mobile ?? "");
                             cmd.ExecuteNonQuery();
                         }
@@ -534,7 +536,7 @@ namespace Banquet
                                 cmd.Connection = conn;
                                 cmd.Parameters.Clear();
                                 cmd.Parameters.AddWithValue("@MSG", smsMsg);
-                                cmd.Parameters.AddWithValue("@DT", objmain.Get_SYSDATE().ToString("yyyy/MM/dd"));
+                                cmd.Parameters.AddWithValue("@DT", objmain.Get_SYSDATE().ToString("yyyy/MM/dd", CultureInfo.InvariantCulture));
                                 cmd.Parameters.AddWithValue("@NUM", drr["Description"].ToString());
                                 cmd.ExecuteNonQuery();
                             }
@@ -560,6 +562,8 @@ namespace Banquet
             }
             catch(Exception ex)
             {
+                // A reader left open by the error would block every later command on conn.
+                if (dr != null) dr.Dispose();
                 MessageBox.Show(ex.Message.ToString());
             }
         }
@@ -704,7 +708,7 @@ namespace Banquet
                     c.Height = Convert.ToInt32(intval);
                     intval = Convert.ToInt32(Convert.ToDouble(c.Top) * Convert.ToDouble(frm.Parent.Height) / intcheight);
                     c.Top = Convert.ToInt32(intval);
-                    c.Font = new Font(c.Font.Name.ToString(), c.Font.SizeInPoints * Convert.ToInt32(Convert.ToDouble(frm.Parent.Width) / intcwidth) * Convert.ToInt32(Convert.ToDouble(frm.Parent.Height) / intcheight));
+                    c.Font = new Font(c.Font.Name.ToString(), (float)(c.Font.SizeInPoints * (Convert.ToDouble(frm.Parent.Width) / intcwidth) * (Convert.ToDouble(frm.Parent.Height) / intcheight)));
                     if (c is DataGridView)
                     {
                         DataGridView dgvd = (DataGridView)c;
@@ -881,6 +885,8 @@ namespace Banquet
             Graphics g1 = pnl.CreateGraphics();
             Pen blackPen = new Pen(Color.Red, 2);
             g1.DrawRectangle(blackPen, x, y, w, h);
+            blackPen.Dispose();
+            g1.Dispose();
         }
         /// <summary>
         /// Appends a master-data log row. The time comes from the local PC clock, not
@@ -892,7 +898,7 @@ namespace Banquet
             SqlCommand cmd = new SqlCommand();
             cmd.CommandText = "Insert into POS_Master_log(IPADD,DT,UID,MST,DAT) values(@IPADD,@DT,@UID,@MST,@DAT)";
             cmd.Parameters.AddWithValue("@IPADD", objmain.Get_IPADD());
-            cmd.Parameters.AddWithValue("@DT", System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
+            cmd.Parameters.AddWithValue("@DT", System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture));
             cmd.Parameters.AddWithValue("@UID", objmain.GetUID());
             cmd.Parameters.AddWithValue("@MST", mst ?? "");
             cmd.Parameters.AddWithValue("@DAT", data ?? "");
@@ -908,7 +914,7 @@ namespace Banquet
             SqlCommand cmd = new SqlCommand();
             cmd.CommandText = "Insert into POS_Transaction_log(IPADD,DT,UID,TRN,Remark,Reason,Ref_No,MOD,Trans_Type) values(@IPADD,@DT,@UID,@TRN,@Remark,@Reason,@Ref_No,@MOD,@Trans_Type)";
             cmd.Parameters.AddWithValue("@IPADD", objmain.Get_IPADD());
-            cmd.Parameters.AddWithValue("@DT", System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
+            cmd.Parameters.AddWithValue("@DT", System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture));
             cmd.Parameters.AddWithValue("@UID", objmain.GetUID());
             cmd.Parameters.AddWithValue("@TRN", Trn ?? "");
             cmd.Parameters.AddWithValue("@Remark", remark ?? "");

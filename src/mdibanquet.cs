@@ -104,9 +104,16 @@ namespace Banquet
 	
 	private void calculatorToolStripMenuItem_Click(object sender, System.EventArgs e)
 	{
+		try
+		{
 		System.Diagnostics.Process Calc = System.Diagnostics.Process.Start("calc.exe");
 		// Blocks the UI thread until calc.exe is ready for input.
 		Calc.WaitForInputIdle();
+		}
+		catch(Exception ex)
+		{
+			MessageBox.Show(ex.Message.ToString());
+		}
 	}
 
 	private void microsoftWordToolStripMenuItem_Click(object sender, System.EventArgs e)

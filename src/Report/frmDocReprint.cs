@@ -116,7 +116,7 @@ namespace Banquet.Report
 
         private void cmdok_Click(object sender, EventArgs e)
         {
-            ReportDocument frmreport = new ReportDocument();
+            ReportDocument frmreport = null;
             string refno = SqlText(txtrefno.Text);
             if (rpflag == "E")
             {
@@ -138,7 +138,7 @@ namespace Banquet.Report
                     status="Confirmed";
                 else if(status=="T")
                     status="Tentative";
-                else
+                else if(status=="C")
                     status="Cancelled";
                 if(incharge!="")
                 {
@@ -182,8 +182,8 @@ namespace Banquet.Report
                 adap.Fill(dsloc);
                 frmreport.Subreports[1].SetDataSource(dsloc.Tables[0]);
 
-                frmreport.DataDefinition.FormulaFields["menu"].Text = "'" + menu + "'";
-                frmreport.DataDefinition.FormulaFields["incharge"].Text = "'" + incharge + "'";
+                frmreport.DataDefinition.FormulaFields["menu"].Text = "'" + frmSalesReport.FormulaText(menu) + "'";
+                frmreport.DataDefinition.FormulaFields["incharge"].Text = "'" + frmSalesReport.FormulaText(incharge) + "'";
                 frmreport.DataDefinition.FormulaFields["status"].Text = "'" + status + "'";
 
                 @global.objmain.showReportViewer(frmreport);
@@ -208,7 +208,7 @@ namespace Banquet.Report
                     status = "Confirmed";
                 else if (status == "T")
                     status = "Tentative";
-                else
+                else if (status == "C")
                     status = "Cancelled";
                 if (incharge != "")
                 {
@@ -261,8 +261,8 @@ namespace Banquet.Report
                 frmreport.Subreports[1].SetDataSource(dsloc.Tables[0]);
                 sup = frmreport.Subreports[0].Name;
 
-                frmreport.DataDefinition.FormulaFields["menu"].Text = "'" + menu + "'";
-                frmreport.DataDefinition.FormulaFields["incharge"].Text = "'" + incharge + "'";
+                frmreport.DataDefinition.FormulaFields["menu"].Text = "'" + frmSalesReport.FormulaText(menu) + "'";
+                frmreport.DataDefinition.FormulaFields["incharge"].Text = "'" + frmSalesReport.FormulaText(incharge) + "'";
                 frmreport.DataDefinition.FormulaFields["status"].Text = "'" + status + "'";
 
                 @global.objmain.showReportViewer(frmreport);
@@ -381,12 +381,12 @@ namespace Banquet.Report
 
                 frmreport.DataDefinition.FormulaFields["billno"].Text = "'" + billno + "'";
                 frmreport.DataDefinition.FormulaFields["billdate"].Text = "'" + billdate + "'";
-                frmreport.DataDefinition.FormulaFields["buyersname"].Text = "'" + buyersname + "'";
-                frmreport.DataDefinition.FormulaFields["address"].Text = "'" + address + "'";
-                frmreport.DataDefinition.FormulaFields["gstin"].Text = "'" + gstin + "'";
+                frmreport.DataDefinition.FormulaFields["buyersname"].Text = "'" + frmSalesReport.FormulaText(buyersname) + "'";
+                frmreport.DataDefinition.FormulaFields["address"].Text = "'" + frmSalesReport.FormulaText(address) + "'";
+                frmreport.DataDefinition.FormulaFields["gstin"].Text = "'" + frmSalesReport.FormulaText(gstin) + "'";
                 frmreport.DataDefinition.FormulaFields["discount"].Text = "'" + disctot + "'";
                 frmreport.DataDefinition.FormulaFields["billamount"].Text = "'" + amount + "'";
-                frmreport.DataDefinition.FormulaFields["incharge"].Text = "'" + findinchargename(inch) + "'";
+                frmreport.DataDefinition.FormulaFields["incharge"].Text = "'" + frmSalesReport.FormulaText(findinchargename(inch)) + "'";
 
                 frmreport.Subreports[0].SetDataSource(dsloc.Tables[0]);
 
@@ -437,10 +437,10 @@ namespace Banquet.Report
 
                 frmreport.DataDefinition.FormulaFields["recno"].Text = "'" + receiptno + "'";
                 frmreport.DataDefinition.FormulaFields["recdate"].Text = "'" + receiptdate + "'";
-                frmreport.DataDefinition.FormulaFields["guestname"].Text = "'" + guestname + "'";
+                frmreport.DataDefinition.FormulaFields["guestname"].Text = "'" + frmSalesReport.FormulaText(guestname) + "'";
                 frmreport.DataDefinition.FormulaFields["amount"].Text = "'" + amount + "'";
-                frmreport.DataDefinition.FormulaFields["paymode"].Text = "'" + paymode + "'";
-                frmreport.DataDefinition.FormulaFields["remark"].Text = "'" + remark + "'";
+                frmreport.DataDefinition.FormulaFields["paymode"].Text = "'" + frmSalesReport.FormulaText(paymode) + "'";
+                frmreport.DataDefinition.FormulaFields["remark"].Text = "'" + frmSalesReport.FormulaText(remark) + "'";
 
                 @global.objmain.showReportViewer(frmreport);
 

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
@@ -81,7 +82,7 @@ namespace Banquet.Report
                     crdTableLogoninfo.ConnectionInfo = crdConnection;
                     CrTable.ApplyLogOnInfo(crdTableLogoninfo);
                 }
-                crp.RecordSelectionFormula = Selection(dateTimePicker1.Value.ToString("yyyy/MM/dd"), dateTimePicker2.Value.ToString("yyyy/MM/dd"));
+                crp.RecordSelectionFormula = Selection(dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture), dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture));
                 crp.DataDefinition.FormulaFields["header"].Text = "'" + Heading() + " from " + dateTimePicker1.Value.ToString("dd/MM/yyyy") + " to " + dateTimePicker2.Value.ToString("dd/MM/yyyy") + "'";
                 global.objmain.showReportViewer(crp);
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
@@ -28,7 +29,7 @@ namespace Banquet.Report
         /// formula string, e.g. Rose's Hall becomes 'Rose''s Hall'. A null value becomes an empty
         /// string rather than throwing.
         /// </summary>
-        private static string FormulaText(string value)
+        internal static string FormulaText(string value)
         {
             return value == null ? "" : value.Replace("'", "''");
         }
@@ -188,11 +189,10 @@ namespace Banquet.Report
                     }
 
                     // Both bounds are inclusive and carry only the date part, e.g. 5 March 2024
-                    // becomes cdate('2024/03/05'). In a .NET custom format, "/" is replaced by the
-                    // current culture's date separator. When From is later than To, no records
-                    // match. Unlike the tax report, the sales report also requires POS_GUEST.Flag
+                    // becomes cdate('2024/03/05'), with "/" whatever the machine's date separator.
+                    // When From is later than To, no records match. Unlike the tax report, the sales report also requires POS_GUEST.Flag
                     // to be 'B'.
-                    crp.RecordSelectionFormula = "{POS_GUEST.Flag}='B'  and {POS_BNQ_Tran.TRN_TYP}='B' and  {POS_BNQ_Tran.STS}<>'C' and {POS_BNQ_Tran.DT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_Tran.DT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                    crp.RecordSelectionFormula = "{POS_GUEST.Flag}='B'  and {POS_BNQ_Tran.TRN_TYP}='B' and  {POS_BNQ_Tran.STS}<>'C' and {POS_BNQ_Tran.DT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_Tran.DT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
 
                     // A formula field's text is itself a formula, so the header must be a quoted
                     // string literal. The field name must exist in the report: it is "header" here
@@ -224,7 +224,7 @@ namespace Banquet.Report
 
                     // This is the same transaction filter as the sales report without the
                     // guest-flag condition. Status 'C' is excluded here too.
-                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.TRN_TYP}='B' and  {POS_BNQ_Tran.STS}<>'C' and {POS_BNQ_Tran.DT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_Tran.DT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.TRN_TYP}='B' and  {POS_BNQ_Tran.STS}<>'C' and {POS_BNQ_Tran.DT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_Tran.DT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
 
                     crp.DataDefinition.FormulaFields["header"].Text = "'Tax Collection Report from " + dateTimePicker1.Value.ToString("dd/MM/yyyy") + " to " + dateTimePicker2.Value.ToString("dd/MM/yyyy") + "'";
 
@@ -253,7 +253,7 @@ namespace Banquet.Report
 
                     // Receipts are filtered on POS_BNQ_REC_Trn, not POS_BNQ_Tran, and rows with
                     // status 'C' are excluded.
-                    crp.RecordSelectionFormula = "{POS_BNQ_REC_Trn.STS}<>'C' and {POS_BNQ_REC_Trn.DT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_REC_Trn.DT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                    crp.RecordSelectionFormula = "{POS_BNQ_REC_Trn.STS}<>'C' and {POS_BNQ_REC_Trn.DT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_REC_Trn.DT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
 
                     crp.DataDefinition.FormulaFields["hd"].Text = "'Receipt Report(Detail) from " + dateTimePicker1.Value.ToString("dd/MM/yyyy") + " to " + dateTimePicker2.Value.ToString("dd/MM/yyyy") + "'";
 
@@ -307,16 +307,16 @@ namespace Banquet.Report
                                 // The range is on FUN_DAT, the function date, not the transaction
                                 // date DT used by the sales and tax reports.
                                 if (cbostatus.Text == "")
-                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                                 else
-                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                             }
                             else
                             {
                                 if (cbostatus.Text == "")
-                                    crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                                 else
-                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                             }
                         }
                         else
@@ -324,16 +324,16 @@ namespace Banquet.Report
                             if (cbofunction.Text == "")
                             {
                                 if (cbostatus.Text == "")
-                                    crp.RecordSelectionFormula = "{POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                                 else
-                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                             }
                             else
                             {
                                 if (cbostatus.Text == "")
-                                    crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                                 else
-                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                             }
                         }
 
@@ -388,16 +388,16 @@ namespace Banquet.Report
                         if (cbofunction.Text == "")
                         {
                             if (cbostatus.Text == "")
-                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                             else
-                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                         }
                         else
                         {
                             if (cbostatus.Text == "")
-                                crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                             else
-                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                         }
                     }
                     else
@@ -405,16 +405,16 @@ namespace Banquet.Report
                         if (cbofunction.Text == "")
                         {
                             if (cbostatus.Text == "")
-                                crp.RecordSelectionFormula = "{POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                             else
-                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                         }
                         else
                         {
                             if (cbostatus.Text == "")
-                                crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                             else
-                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                         }
                     }
 

@@ -72,11 +72,11 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void SetDataSource(DataSet ds) { data.AddRange(ds.Tables.Cast<DataTable>()); }
         public void SetDataSource(DataTable dt) { data.Add(dt); }
 
-        /// <summary>A formula field's value: the text of its string literal ('abc' gives abc).</summary>
+        /// <summary>A formula field's value: the text of its string literal ('abc' gives abc, 'O''Neil' gives O'Neil); text that is no such literal comes back as it is.</summary>
         public string FormulaValue(string name)
         {
             string t = DataDefinition.FormulaFields[name].Text ?? "";
-            return t.Length > 1 && t[0] == '\'' && t[t.Length - 1] == '\'' ? t.Substring(1, t.Length - 2).Replace("''", "'") : t;
+            return Regex.IsMatch(t, "^'([^']|'')*'$") ? t.Substring(1, t.Length - 2).Replace("''", "'") : t;
         }
 
         /// <summary>The tables the report shows: those given to it, or else the rows its query selects.</summary>
