@@ -190,8 +190,8 @@ namespace Banquet.Report
 
                     // Both bounds are inclusive and carry only the date part, e.g. 5 March 2024
                     // becomes cdate('2024/03/05'), with "/" whatever the machine's date separator.
-                    // When From is later than To, no records match. Unlike the tax report, the sales report also requires POS_GUEST.Flag
-                    // to be 'B'.
+                    // When From is later than To, no records match. Unlike the tax report, the
+                    // sales report also requires POS_GUEST.Flag to be 'B'.
                     crp.RecordSelectionFormula = "{POS_GUEST.Flag}='B'  and {POS_BNQ_Tran.TRN_TYP}='B' and  {POS_BNQ_Tran.STS}<>'C' and {POS_BNQ_Tran.DT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_Tran.DT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
 
                     // A formula field's text is itself a formula, so the header must be a quoted
