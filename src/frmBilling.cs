@@ -130,7 +130,7 @@ namespace Banquet
         private System.Windows.Forms.Label label40;
         private System.Windows.Forms.Label label39;
         private System.Windows.Forms.TextBox txtopendiscamt;
-        private System.Windows.Forms.TextBox textBox8txtopendiscper;
+        private System.Windows.Forms.TextBox txtopendiscper;
         private System.Windows.Forms.TextBox txtaccdiscamt;
         private System.Windows.Forms.TextBox txtaccdiscper;
         private System.Windows.Forms.TextBox txtvenuediscamt;
@@ -249,7 +249,7 @@ namespace Banquet
         /// </summary>
         private void calculateBill()
         {
-            double num1 = 0.0;
+            double subTotal = 0.0;
             // The sums must be reset first; without this a second Calculate click would add every
             // tax on top of the previous result.
             for (int index = 0; index <= taxcount - 1; ++index)
@@ -257,30 +257,30 @@ namespace Banquet
                 m_strTax[index, 1] = "0";
                 m_strTax[index, 2] = "0";
             }
-            string b = "";
-            string a = "";
-            for (int index1 = 0; index1 <= grdvenue.Rows.Count - 1; ++index1)
+            string venueTaxStru = "";
+            string taxResult = "";
+            for (int rowIndex = 0; rowIndex <= grdvenue.Rows.Count - 1; ++rowIndex)
             {
-                if (grdvenue.Rows[index1].Cells[0].FormattedValue.ToString() != "")
+                if (grdvenue.Rows[rowIndex].Cells[0].FormattedValue.ToString() != "")
                 {
                     // The venue rate sits in cell 5 and goes into the sub total unchanged.
-                    num1 += Convert.ToDouble(grdvenue.Rows[index1].Cells[5].FormattedValue.ToString());
-                    double num2 = Convert.ToDouble(grdvenue.Rows[index1].Cells[5].FormattedValue.ToString());
-                    a = global.objmain.CalculateTax(b, num2.ToString(), "0", null);
+                    subTotal += Convert.ToDouble(grdvenue.Rows[rowIndex].Cells[5].FormattedValue.ToString());
+                    double lineAmount = Convert.ToDouble(grdvenue.Rows[rowIndex].Cells[5].FormattedValue.ToString());
+                    taxResult = global.objmain.CalculateTax(venueTaxStru, lineAmount.ToString(), "0", null);
                     // The returned string holds one record per tax, with records separated by
                     // character code 2.
-                    string[] strArray1 = a.Split(Convert.ToChar(2));
-                    for (int index2 = 0; index2 <= taxcount - 1; ++index2)
+                    string[] taxRecords = taxResult.Split(Convert.ToChar(2));
+                    for (int recordIndex = 0; recordIndex <= taxcount - 1; ++recordIndex)
                     {
-                        if (b != "")
+                        if (venueTaxStru != "")
                         {
-                            string[] strArray2 = strArray1[index2].Split(Convert.ToChar(1));
-                            for (int index3 = 0; index3 <= taxcount - 1; ++index3)
+                            string[] taxFields = taxRecords[recordIndex].Split(Convert.ToChar(1));
+                            for (int taxIndex = 0; taxIndex <= taxcount - 1; ++taxIndex)
                             {
-                                if (strArray2[0] != null && strArray2[0].ToString() == m_strTax[index3, 0])
+                                if (taxFields[0] != null && taxFields[0] == m_strTax[taxIndex, 0])
                                 {
-                                    m_strTax[index3, 1] = (Convert.ToDouble(m_strTax[index3, 1]) + Convert.ToDouble(strArray2[1])).ToString("0.00");
-                                    m_strTax[index3, 2] = (Convert.ToDouble(m_strTax[index3, 2]) + Convert.ToDouble(strArray2[2])).ToString("0.00");
+                                    m_strTax[taxIndex, 1] = (Convert.ToDouble(m_strTax[taxIndex, 1]) + Convert.ToDouble(taxFields[1])).ToString("0.00");
+                                    m_strTax[taxIndex, 2] = (Convert.ToDouble(m_strTax[taxIndex, 2]) + Convert.ToDouble(taxFields[2])).ToString("0.00");
                                 }
                             }
                         }
@@ -290,17 +290,17 @@ namespace Banquet
             // Pax lines are keyed on cell 10 (number of pax) rather than on the venue name. The
             // charge is pax times the per-pax rate in cell 11, taxed with the structure in cell
             // 12. For example, 120 pax at 450 adds 54000 to the sub total.
-            for (int index4 = 0; index4 <= grdvenue.Rows.Count - 1; ++index4)
+            for (int rowIndex = 0; rowIndex <= grdvenue.Rows.Count - 1; ++rowIndex)
             {
-                if (grdvenue.Rows[index4].Cells[10].FormattedValue.ToString() != "")
+                if (grdvenue.Rows[rowIndex].Cells[10].FormattedValue.ToString() != "")
                 {
-                    num1 += Convert.ToDouble(grdvenue.Rows[index4].Cells[10].FormattedValue.ToString()) * Convert.ToDouble(grdvenue.Rows[index4].Cells[11].FormattedValue.ToString());
-                    double num2 = Convert.ToDouble(grdvenue.Rows[index4].Cells[10].FormattedValue.ToString()) * Convert.ToDouble(grdvenue.Rows[index4].Cells[11].FormattedValue.ToString());
-                    a = global.objmain.CalculateTax(grdvenue.Rows[index4].Cells[12].FormattedValue.ToString(), num2.ToString(), "0", null);
-                    string[] strArray1 = a.Split(Convert.ToChar(2));
-                    for (int index2 = 0; index2 <= taxcount - 1; ++index2)
+                    subTotal += Convert.ToDouble(grdvenue.Rows[rowIndex].Cells[10].FormattedValue.ToString()) * Convert.ToDouble(grdvenue.Rows[rowIndex].Cells[11].FormattedValue.ToString());
+                    double lineAmount = Convert.ToDouble(grdvenue.Rows[rowIndex].Cells[10].FormattedValue.ToString()) * Convert.ToDouble(grdvenue.Rows[rowIndex].Cells[11].FormattedValue.ToString());
+                    taxResult = global.objmain.CalculateTax(grdvenue.Rows[rowIndex].Cells[12].FormattedValue.ToString(), lineAmount.ToString(), "0", null);
+                    string[] taxRecords = taxResult.Split(Convert.ToChar(2));
+                    for (int recordIndex = 0; recordIndex <= taxcount - 1; ++recordIndex)
                     {
-                        // If CalculateTax returns fewer records than taxcount, indexing strArray1
+                        // If CalculateTax returns fewer records than taxcount, indexing taxRecords
                         // throws and this catch skips that position. A short result therefore adds
                         // nothing for the missing taxes and does not stop the calculation.
                         try
@@ -309,16 +309,16 @@ namespace Banquet
                             // is matched against m_strTax column 0 by name, not by position, so
                             // CalculateTax may list taxes in any order. Fields 1 and 2 are added
                             // to columns 1 and 2.
-                            string[] strArray2 = strArray1[index2].Split(Convert.ToChar(1));
-                            for (int index3 = 0; index3 <= taxcount - 1; ++index3)
+                            string[] taxFields = taxRecords[recordIndex].Split(Convert.ToChar(1));
+                            for (int taxIndex = 0; taxIndex <= taxcount - 1; ++taxIndex)
                             {
-                                if (strArray2[0] != null && strArray2[0].ToString() == m_strTax[index3, 0])
+                                if (taxFields[0] != null && taxFields[0] == m_strTax[taxIndex, 0])
                                 {
                                     // Sums are stored back as "0.00" text, so each running total
                                     // is rounded to two decimals after every line, not once at the
                                     // end.
-                                    m_strTax[index3, 1] = (Convert.ToDouble(m_strTax[index3, 1]) + Convert.ToDouble(strArray2[1])).ToString("0.00");
-                                    m_strTax[index3, 2] = (Convert.ToDouble(m_strTax[index3, 2]) + Convert.ToDouble(strArray2[2])).ToString("0.00");
+                                    m_strTax[taxIndex, 1] = (Convert.ToDouble(m_strTax[taxIndex, 1]) + Convert.ToDouble(taxFields[1])).ToString("0.00");
+                                    m_strTax[taxIndex, 2] = (Convert.ToDouble(m_strTax[taxIndex, 2]) + Convert.ToDouble(taxFields[2])).ToString("0.00");
                                 }
                             }
                         }
@@ -328,26 +328,26 @@ namespace Banquet
                     }
                 }
             }
-            for (int index1 = 0; index1 <= grdacc.Rows.Count - 1; ++index1)
+            for (int rowIndex = 0; rowIndex <= grdacc.Rows.Count - 1; ++rowIndex)
             {
-                if (grdacc.Rows[index1].Cells[0].FormattedValue.ToString() != "")
+                if (grdacc.Rows[rowIndex].Cells[0].FormattedValue.ToString() != "")
                 {
                     // The accessory amount is the precomputed qty × rate in cell 3. The tax
                     // structure is in cell 5 and the item code in cell 6.
-                    num1 += Convert.ToDouble(grdacc.Rows[index1].Cells[3].FormattedValue.ToString());
-                    a = global.objmain.CalculateTax(grdacc.Rows[index1].Cells[5].FormattedValue.ToString(), grdacc.Rows[index1].Cells[3].FormattedValue.ToString(), "0", null);
-                    string[] strArray1 = a.Split(Convert.ToChar(2));
-                    for (int index2 = 0; index2 <= taxcount - 1; ++index2)
+                    subTotal += Convert.ToDouble(grdacc.Rows[rowIndex].Cells[3].FormattedValue.ToString());
+                    taxResult = global.objmain.CalculateTax(grdacc.Rows[rowIndex].Cells[5].FormattedValue.ToString(), grdacc.Rows[rowIndex].Cells[3].FormattedValue.ToString(), "0", null);
+                    string[] taxRecords = taxResult.Split(Convert.ToChar(2));
+                    for (int recordIndex = 0; recordIndex <= taxcount - 1; ++recordIndex)
                     {
                         try
                         {
-                            string[] strArray2 = strArray1[index2].Split(Convert.ToChar(1));
-                            for (int index3 = 0; index3 <= taxcount - 1; ++index3)
+                            string[] taxFields = taxRecords[recordIndex].Split(Convert.ToChar(1));
+                            for (int taxIndex = 0; taxIndex <= taxcount - 1; ++taxIndex)
                             {
-                                if (strArray2[0] != null && strArray2[0].ToString() == m_strTax[index3, 0])
+                                if (taxFields[0] != null && taxFields[0] == m_strTax[taxIndex, 0])
                                 {
-                                    m_strTax[index3, 1] = (Convert.ToDouble(m_strTax[index3, 1]) + Convert.ToDouble(strArray2[1])).ToString("0.00");
-                                    m_strTax[index3, 2] = (Convert.ToDouble(m_strTax[index3, 2]) + Convert.ToDouble(strArray2[2])).ToString("0.00");
+                                    m_strTax[taxIndex, 1] = (Convert.ToDouble(m_strTax[taxIndex, 1]) + Convert.ToDouble(taxFields[1])).ToString("0.00");
+                                    m_strTax[taxIndex, 2] = (Convert.ToDouble(m_strTax[taxIndex, 2]) + Convert.ToDouble(taxFields[2])).ToString("0.00");
                                 }
                             }
                         }
@@ -357,27 +357,27 @@ namespace Banquet
                     }
                 }
             }
-            for (int index1 = 0; index1 <= grdopen.Rows.Count - 1; ++index1)
+            for (int rowIndex = 0; rowIndex <= grdopen.Rows.Count - 1; ++rowIndex)
             {
-                if (grdopen.Rows[index1].Cells[0].FormattedValue.ToString() != "")
+                if (grdopen.Rows[rowIndex].Cells[0].FormattedValue.ToString() != "")
                 {
                     // The open-item grid swaps those two cells: the code is in cell 5 and the tax
                     // structure in cell 6. Keep this in step with btnopenadd_Click and both
                     // loaders.
-                    num1 += Convert.ToDouble(grdopen.Rows[index1].Cells[3].FormattedValue.ToString());
-                    a = global.objmain.CalculateTax(grdopen.Rows[index1].Cells[6].FormattedValue.ToString(), grdopen.Rows[index1].Cells[3].FormattedValue.ToString(), "0", null);
-                    string[] strArray1 = a.Split(Convert.ToChar(2));
-                    for (int index2 = 0; index2 <= taxcount - 1; ++index2)
+                    subTotal += Convert.ToDouble(grdopen.Rows[rowIndex].Cells[3].FormattedValue.ToString());
+                    taxResult = global.objmain.CalculateTax(grdopen.Rows[rowIndex].Cells[6].FormattedValue.ToString(), grdopen.Rows[rowIndex].Cells[3].FormattedValue.ToString(), "0", null);
+                    string[] taxRecords = taxResult.Split(Convert.ToChar(2));
+                    for (int recordIndex = 0; recordIndex <= taxcount - 1; ++recordIndex)
                     {
                         try
                         {
-                            string[] strArray2 = strArray1[index2].Split(Convert.ToChar(1));
-                            for (int index3 = 0; index3 <= taxcount - 1; ++index3)
+                            string[] taxFields = taxRecords[recordIndex].Split(Convert.ToChar(1));
+                            for (int taxIndex = 0; taxIndex <= taxcount - 1; ++taxIndex)
                             {
-                                if (strArray2[0] != null && strArray2[0].ToString() == m_strTax[index3, 0])
+                                if (taxFields[0] != null && taxFields[0] == m_strTax[taxIndex, 0])
                                 {
-                                    m_strTax[index3, 1] = (Convert.ToDouble(m_strTax[index3, 1]) + Convert.ToDouble(strArray2[1])).ToString("0.00");
-                                    m_strTax[index3, 2] = (Convert.ToDouble(m_strTax[index3, 2]) + Convert.ToDouble(strArray2[2])).ToString("0.00");
+                                    m_strTax[taxIndex, 1] = (Convert.ToDouble(m_strTax[taxIndex, 1]) + Convert.ToDouble(taxFields[1])).ToString("0.00");
+                                    m_strTax[taxIndex, 2] = (Convert.ToDouble(m_strTax[taxIndex, 2]) + Convert.ToDouble(taxFields[2])).ToString("0.00");
                                 }
                             }
                         }
@@ -390,31 +390,30 @@ namespace Banquet
             // The summary grid always starts with the Sub Total row, followed by one row per tax
             // whose column 2 sum is non-zero.
             grdsubtotal.Rows.Clear();
-            double a1 = 0.0;
-            a1 = num1;
-            string[] items1 = {
+            double grandTotal = subTotal;
+            string[] subTotalCells = {
                 "Sub Total",
-                num1.ToString("0.00")
+                subTotal.ToString("0.00")
             };
-            grdsubtotal.Rows.Add(items1);
+            grdsubtotal.Rows.Add(subTotalCells);
             for (int index = 0; index <= taxcount - 1; ++index)
             {
                 // A tax is both listed and counted in the total only when its column 2 sum is
                 // non-zero.
                 if (Convert.ToDouble(m_strTax[index, 2]) != 0.0)
                 {
-                    string[] items2 = {
+                    string[] taxCells = {
                         m_strTax[index, 0],
                         m_strTax[index, 1]
                     };
                     // The grand total before round-off is the sub total plus column 1 of each
                     // listed tax. For example, a sub total of 10000.00 with two taxes of 900.00
                     // each gives 11800.00, which GetRoundOff then adjusts.
-                    a1 += Convert.ToDouble(m_strTax[index, 1]);
-                    grdsubtotal.Rows.Add(items2);
+                    grandTotal += Convert.ToDouble(m_strTax[index, 1]);
+                    grdsubtotal.Rows.Add(taxCells);
                 }
             }
-            double roundOff = global.objmain.GetRoundOff(a1);
+            double roundOff = global.objmain.GetRoundOff(grandTotal);
             lblGrandtotal.Text = roundOff.ToString("0.00");
         }
 
@@ -447,36 +446,36 @@ namespace Banquet
                 // A fresh bill number is taken when the form opens. cmdNew_Click and each
                 // successful save take the next one.
                 lblBillNo.Text = global.FindNextRefNo("Bill_No");
-                DataTable dataTable1 = new DataTable();
-                new SqlDataAdapter("Select F_CODE,F_Name  from POS_BNQ_Function_MST where status='A'", global.conn).Fill(dataTable1);
-                cbofunction.DataSource = dataTable1;
+                DataTable functionTable = new DataTable();
+                new SqlDataAdapter("Select F_CODE,F_Name  from POS_BNQ_Function_MST where status='A'", global.conn).Fill(functionTable);
+                cbofunction.DataSource = functionTable;
                 cbofunction.DisplayMember = "F_Name";
                 cbofunction.ValueMember = "F_Code";
                 // Binding a data source selects the first row. Setting -1 leaves the box empty, so
                 // the Text == "" checks elsewhere treat it as not yet chosen.
                 cbofunction.SelectedIndex = -1;
-                DataTable dataTable2 = new DataTable();
-                new SqlDataAdapter("Select V_CODE,V_Name  from POS_BNQ_Venue_MST where status='A'", global.conn).Fill(dataTable2);
-                cbovenue.DataSource = dataTable2;
+                DataTable venueTable = new DataTable();
+                new SqlDataAdapter("Select V_CODE,V_Name  from POS_BNQ_Venue_MST where status='A'", global.conn).Fill(venueTable);
+                cbovenue.DataSource = venueTable;
                 cbovenue.DisplayMember = "V_Name";
                 cbovenue.ValueMember = "V_CODE";
                 cbovenue.SelectedIndex = -1;
                 txtVenueRate.Text = "";
-                DataTable dataTable3 = new DataTable();
-                new SqlDataAdapter("Select distinct Name  from POS_BNQ_Menu_MST where status='A'", global.conn).Fill(dataTable3);
-                cbomenu.DataSource = dataTable3;
+                DataTable menuTable = new DataTable();
+                new SqlDataAdapter("Select distinct Name  from POS_BNQ_Menu_MST where status='A'", global.conn).Fill(menuTable);
+                cbomenu.DataSource = menuTable;
                 cbomenu.DisplayMember = "Name";
                 cbomenu.ValueMember = "Name";
                 cbomenu.SelectedIndex = -1;
-                DataTable dataTable4 = new DataTable();
-                new SqlDataAdapter("Select A_code, A_Name  from POS_BNQ_ACC_MST where status='A'", global.conn).Fill(dataTable4);
-                cboaccessories.DataSource = dataTable4;
+                DataTable accessoryTable = new DataTable();
+                new SqlDataAdapter("Select A_code, A_Name  from POS_BNQ_ACC_MST where status='A'", global.conn).Fill(accessoryTable);
+                cboaccessories.DataSource = accessoryTable;
                 cboaccessories.DisplayMember = "A_Name";
                 cboaccessories.ValueMember = "A_code";
                 cboaccessories.SelectedIndex = -1;
-                DataTable dataTable5 = new DataTable();
-                new SqlDataAdapter("Select o_code, o_Name  from POS_BNQ_open_MST where status='A'", global.conn).Fill(dataTable5);
-                cboopenitem.DataSource = dataTable5;
+                DataTable openItemTable = new DataTable();
+                new SqlDataAdapter("Select o_code, o_Name  from POS_BNQ_open_MST where status='A'", global.conn).Fill(openItemTable);
+                cboopenitem.DataSource = openItemTable;
                 cboopenitem.DisplayMember = "o_Name";
                 cboopenitem.ValueMember = "o_code";
                 cboopenitem.SelectedIndex = -1;
@@ -486,12 +485,12 @@ namespace Banquet
                 // The count is read first, then the names. The array is sized from this count, so
                 // if more active tax codes appear between the two queries, the fill loop runs past
                 // the end and lands in the catch.
-                SqlDataReader sqlDataReader1 = selectCommand.ExecuteReader();
-                if (sqlDataReader1.Read())
+                SqlDataReader countReader = selectCommand.ExecuteReader();
+                if (countReader.Read())
                 {
-                    taxcount = Convert.ToInt32(sqlDataReader1[0].ToString());
+                    taxcount = Convert.ToInt32(countReader[0].ToString());
                 }
-                sqlDataReader1.Dispose();
+                countReader.Dispose();
                 selectCommand.Dispose();
                 m_strTax = new string[taxcount, 3];
                 // Names fill column 0 in the order the query returns them. calculateBill matches
@@ -499,13 +498,13 @@ namespace Banquet
                 selectCommand.CommandText = "Select Taxname from POS_TAXCODE where status='A'";
                 selectCommand.Connection = global.conn;
                 int index = 0;
-                SqlDataReader sqlDataReader2 = selectCommand.ExecuteReader();
-                while (sqlDataReader2.Read())
+                SqlDataReader nameReader = selectCommand.ExecuteReader();
+                while (nameReader.Read())
                 {
-                    m_strTax[index, 0] = sqlDataReader2[0].ToString();
+                    m_strTax[index, 0] = nameReader[0].ToString();
                     ++index;
                 }
-                sqlDataReader2.Dispose();
+                nameReader.Dispose();
                 selectCommand.Dispose();
                 bindincharge();
                 fillpaxtax();
@@ -524,7 +523,7 @@ namespace Banquet
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), "Error");
+                MessageBox.Show(ex.Message, "Error");
             }
         }
 
@@ -608,7 +607,7 @@ namespace Banquet
         private void btnguesthelp_Click(object sender, EventArgs e)
         {
             txtGuestID.Text = global.objmain.Help_TwoColumn("POS_Guest", "ID", "GuestName", "Guest ID", "Guest Name", "Guest Help", 100, 100, "flag='B'");
-            if (!(txtGuestID.Text != ""))
+            if (txtGuestID.Text == "")
                 return;
             SqlCommand selectCommand = new SqlCommand()
             {
@@ -842,19 +841,19 @@ namespace Banquet
 
         private void btnreshelp_Click(object sender, EventArgs e)
         {
-            ArrayList arrayList1 = new ArrayList();
-            arrayList1.Add("a.REF_NO");
-            arrayList1.Add("b.GuestName");
-            ArrayList arrayList2 = new ArrayList();
-            arrayList2.Add("Reference No");
-            arrayList2.Add("Guest");
-            ArrayList arrayList3 = new ArrayList();
-            arrayList3.Add(180);
-            arrayList3.Add(380);
+            ArrayList searchColumns = new ArrayList();
+            searchColumns.Add("a.REF_NO");
+            searchColumns.Add("b.GuestName");
+            ArrayList headings = new ArrayList();
+            headings.Add("Reference No");
+            headings.Add("Guest");
+            ArrayList widths = new ArrayList();
+            widths.Add(180);
+            widths.Add(380);
             // Only reservations whose status is empty are offered. The guest join is an outer
             // join, so a reservation without a matching guest still appears, with a blank name.
             string selectString = "select a.REF_NO as[Reference No],b.GuestName as [Guest] from POS_BNQ_TRAN a left outer join POS_Guest b on a.GuestID=b.ID and b.Flag='B' where TRN_TYP='R'  and a.status=''";
-            lblResNo.Text = global.objmain.Help_MultiColumn(selectString, arrayList1, arrayList2, "Reference Number Help", 100, 300, arrayList3);
+            lblResNo.Text = global.objmain.Help_MultiColumn(selectString, searchColumns, headings, "Reference Number Help", 100, 300, widths);
             // The totals are recomputed right after loading because the summary grid is never read
             // from the database.
             fillfpdetail();
@@ -915,10 +914,10 @@ namespace Banquet
             // still looks like a button.
             if (e.RowIndex == -1 || e.ColumnIndex == -1 || grdvenue.Columns[e.ColumnIndex].HeaderText == "Delete")
                 return;
-            Brush brush1 = new LinearGradientBrush(e.CellBounds, global.objmain.Get_grdbackcolor(), 
+            Brush brush = new LinearGradientBrush(e.CellBounds, global.objmain.Get_grdbackcolor(), 
                 global.objmain.Get_grdforecolor(), LinearGradientMode.ForwardDiagonal);
-            e.Graphics.FillRectangle(brush1, e.CellBounds);
-            brush1.Dispose();
+            e.Graphics.FillRectangle(brush, e.CellBounds);
+            brush.Dispose();
             // Only the border and content foreground are painted over the gradient. Handled stops
             // the grid from painting its own background on top.
             e.Paint(e.CellBounds, 
@@ -930,10 +929,10 @@ namespace Banquet
         {
             if (e.RowIndex == -1 || e.ColumnIndex == -1 || grdacc.Columns[e.ColumnIndex].HeaderText == "Delete")
                 return;
-            Brush brush1 = new LinearGradientBrush(e.CellBounds, global.objmain.Get_grdbackcolor(), 
+            Brush brush = new LinearGradientBrush(e.CellBounds, global.objmain.Get_grdbackcolor(), 
                 global.objmain.Get_grdforecolor(), LinearGradientMode.ForwardDiagonal);
-            e.Graphics.FillRectangle(brush1, e.CellBounds);
-            brush1.Dispose();
+            e.Graphics.FillRectangle(brush, e.CellBounds);
+            brush.Dispose();
             e.Paint(e.CellBounds, 
                 (DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentForeground));
             e.Handled = true;
@@ -943,10 +942,10 @@ namespace Banquet
         {
             if (e.RowIndex == -1 || e.ColumnIndex == -1 || grdopen.Columns[e.ColumnIndex].HeaderText == "Delete")
                 return;
-            Brush brush1 = new LinearGradientBrush(e.CellBounds, global.objmain.Get_grdbackcolor(), 
+            Brush brush = new LinearGradientBrush(e.CellBounds, global.objmain.Get_grdbackcolor(), 
                 global.objmain.Get_grdforecolor(), LinearGradientMode.ForwardDiagonal);
-            e.Graphics.FillRectangle(brush1, e.CellBounds);
-            brush1.Dispose();
+            e.Graphics.FillRectangle(brush, e.CellBounds);
+            brush.Dispose();
             e.Paint(e.CellBounds, 
                 (DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentForeground));
             e.Handled = true;
@@ -984,19 +983,19 @@ namespace Banquet
             }
             else
             {
-                double num1 = 0.0;
-                double num2 = 0.0;
+                double paxDiscount = 0.0;
+                double venueDiscount = 0.0;
                 // These conversions run before the try below. A non-numeric entry here throws out
                 // of the handler and does not reach its message box.
                 if (txtpaxdiscper.Text == "")
-                    num1 = 0.0;
+                    paxDiscount = 0.0;
                 else
-                    num1 = Convert.ToDouble(txtpaxdiscper.Text);
+                    paxDiscount = Convert.ToDouble(txtpaxdiscper.Text);
                 // An empty percent box counts as zero discount.
                 if (txtvenediscper.Text == "")
-                    num2 = 0.0;
+                    venueDiscount = 0.0;
                 else
-                    num2 = Convert.ToDouble(txtvenediscper.Text);
+                    venueDiscount = Convert.ToDouble(txtvenediscper.Text);
                 try
                 {
                     for (int index = 0; index <= grdvenue.Rows.Count - 1; ++index)
@@ -1019,8 +1018,8 @@ namespace Banquet
                             selectCommand.Parameters.AddWithValue("@Pax", grdvenue.Rows[index].Cells[10].FormattedValue.ToString());
                             selectCommand.Parameters.AddWithValue("@Pax_Charge", grdvenue.Rows[index].Cells[11].FormattedValue.ToString());
                             selectCommand.Parameters.AddWithValue("@Pax_TaxStr", grdvenue.Rows[index].Cells[12].FormattedValue.ToString());
-                            selectCommand.Parameters.AddWithValue("@Disc", num2.ToString());
-                            selectCommand.Parameters.AddWithValue("@Pax_Disc", num1.ToString());
+                            selectCommand.Parameters.AddWithValue("@Disc", venueDiscount.ToString());
+                            selectCommand.Parameters.AddWithValue("@Pax_Disc", paxDiscount.ToString());
                             selectCommand.Connection = global.conn;
                             selectCommand.ExecuteNonQuery();
                         }
@@ -1066,80 +1065,80 @@ namespace Banquet
                     // bill number to replace.
                     if (BOLEDIT)
                     {
-                        SqlCommand selectCommand2 = new SqlCommand("UPDATEBILL", global.conn);
-                        selectCommand2.CommandType = CommandType.StoredProcedure;
-                        selectCommand2.Parameters.Add("@PropertyID", SqlDbType.Int).Value = 
+                        SqlCommand billCommand = new SqlCommand("UPDATEBILL", global.conn);
+                        billCommand.CommandType = CommandType.StoredProcedure;
+                        billCommand.Parameters.Add("@PropertyID", SqlDbType.Int).Value = 
                             global.objmain.getPropertyID();
-                        selectCommand2.Parameters.Add("@Remark", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@Remark", SqlDbType.NVarChar).Value = 
                             txtremark.Text;
-                        selectCommand2.Parameters.Add("@IPADD", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@IPADD", SqlDbType.NVarChar).Value = 
                             global.objmain.Get_IPADD();
-                        selectCommand2.Parameters.Add("@DT", SqlDbType.DateTime).Value = 
+                        billCommand.Parameters.Add("@DT", SqlDbType.DateTime).Value = 
                             dtpBillDate.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
-                        selectCommand2.Parameters.Add("@GUEST", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@GUEST", SqlDbType.NVarChar).Value = 
                             txtGuestID.Text;
-                        selectCommand2.Parameters.Add("@COMP", SqlDbType.NVarChar).Value = "";
-                        selectCommand2.Parameters.Add("@FUNC", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@COMP", SqlDbType.NVarChar).Value = "";
+                        billCommand.Parameters.Add("@FUNC", SqlDbType.NVarChar).Value = 
                             cbofunction.SelectedValue.ToString();
-                        selectCommand2.Parameters.Add("@STS", SqlDbType.NVarChar).Value = "B";
-                        selectCommand2.Parameters.Add("@MENU", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@STS", SqlDbType.NVarChar).Value = "B";
+                        billCommand.Parameters.Add("@MENU", SqlDbType.NVarChar).Value = 
                             cbomenu.SelectedValue.ToString();
-                        selectCommand2.Parameters.Add("@UID", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@UID", SqlDbType.NVarChar).Value = 
                             global.objmain.GetUID();
-                        selectCommand2.Parameters.Add("@RESNO", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@RESNO", SqlDbType.NVarChar).Value = 
                             lblResNo.Text;
-                        selectCommand2.Parameters.Add("@REFNO", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@REFNO", SqlDbType.NVarChar).Value = 
                             lblBillNo.Text;
                         // Typed text that matches no list entry leaves SelectedValue null, and the
                         // resulting exception is reported by the catch below. The same holds for
                         // the function and menu boxes.
                         if (cboincharge.Text != "")
-                            selectCommand2.Parameters.Add("@INCH", SqlDbType.NVarChar).Value = 
+                            billCommand.Parameters.Add("@INCH", SqlDbType.NVarChar).Value = 
                                 cboincharge.SelectedValue.ToString();
                         else
-                            selectCommand2.Parameters.Add("@INCH", SqlDbType.NVarChar).Value = "";
-                        SqlDataReader sqlDataReader = selectCommand2.ExecuteReader();
+                            billCommand.Parameters.Add("@INCH", SqlDbType.NVarChar).Value = "";
+                        SqlDataReader sqlDataReader = billCommand.ExecuteReader();
                         if (sqlDataReader.Read())
                         {
                             MessageBox.Show("Bill Saved with Reference No. " + sqlDataReader[0].ToString(), "Res No.");
                         }
                         sqlDataReader.Dispose();
-                        selectCommand2.Dispose();
+                        billCommand.Dispose();
                     }
                     else
                     {
-                        SqlCommand selectCommand2 = new SqlCommand("INSBILL", global.conn);
-                        selectCommand2.CommandType = CommandType.StoredProcedure;
-                        selectCommand2.Parameters.Add("@PropertyID", SqlDbType.Int).Value = 
+                        SqlCommand billCommand = new SqlCommand("INSBILL", global.conn);
+                        billCommand.CommandType = CommandType.StoredProcedure;
+                        billCommand.Parameters.Add("@PropertyID", SqlDbType.Int).Value = 
                             global.objmain.getPropertyID();
-                        selectCommand2.Parameters.Add("@Remark", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@Remark", SqlDbType.NVarChar).Value = 
                             txtremark.Text;
-                        selectCommand2.Parameters.Add("@IPADD", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@IPADD", SqlDbType.NVarChar).Value = 
                             global.objmain.Get_IPADD();
-                        selectCommand2.Parameters.Add("@DT", SqlDbType.DateTime).Value = 
+                        billCommand.Parameters.Add("@DT", SqlDbType.DateTime).Value = 
                             dtpBillDate.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
-                        selectCommand2.Parameters.Add("@GUEST", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@GUEST", SqlDbType.NVarChar).Value = 
                             txtGuestID.Text;
-                        selectCommand2.Parameters.Add("@COMP", SqlDbType.NVarChar).Value = "";
-                        selectCommand2.Parameters.Add("@FUNC", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@COMP", SqlDbType.NVarChar).Value = "";
+                        billCommand.Parameters.Add("@FUNC", SqlDbType.NVarChar).Value = 
                             cbofunction.SelectedValue.ToString();
-                        selectCommand2.Parameters.Add("@STS", SqlDbType.NVarChar).Value = "B";
-                        selectCommand2.Parameters.Add("@MENU", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@STS", SqlDbType.NVarChar).Value = "B";
+                        billCommand.Parameters.Add("@MENU", SqlDbType.NVarChar).Value = 
                             cbomenu.SelectedValue.ToString();
-                        selectCommand2.Parameters.Add("@UID", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@UID", SqlDbType.NVarChar).Value = 
                             global.objmain.GetUID();
-                        selectCommand2.Parameters.Add("@RESNO", SqlDbType.NVarChar).Value = 
+                        billCommand.Parameters.Add("@RESNO", SqlDbType.NVarChar).Value = 
                             lblResNo.Text;
                         if (cboincharge.Text != "")
-                            selectCommand2.Parameters.Add("@INCH", SqlDbType.NVarChar).Value = 
+                            billCommand.Parameters.Add("@INCH", SqlDbType.NVarChar).Value = 
                                 cboincharge.SelectedValue.ToString();
                         else
-                            selectCommand2.Parameters.Add("@INCH", SqlDbType.NVarChar).Value = "";
-                        SqlDataReader sqlDataReader = selectCommand2.ExecuteReader();
+                            billCommand.Parameters.Add("@INCH", SqlDbType.NVarChar).Value = "";
+                        SqlDataReader sqlDataReader = billCommand.ExecuteReader();
                         if (sqlDataReader.Read())
                             MessageBox.Show("Bill Saved with Reference No. " + sqlDataReader[0].ToString(), "Res No.");
                         sqlDataReader.Dispose();
-                        selectCommand2.Dispose();
+                        billCommand.Dispose();
                     }
                     // The form is reset only after a successful save. On an exception, the entries
                     // stay on screen.
@@ -1147,7 +1146,7 @@ namespace Banquet
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -1156,10 +1155,10 @@ namespace Banquet
         {
             if (e.RowIndex == -1 || e.ColumnIndex == -1)
                 return;
-            Brush brush1 = new LinearGradientBrush(e.CellBounds, global.objmain.Get_grdbackcolor(), 
+            Brush brush = new LinearGradientBrush(e.CellBounds, global.objmain.Get_grdbackcolor(), 
                 global.objmain.Get_grdforecolor(), LinearGradientMode.ForwardDiagonal);
-            e.Graphics.FillRectangle(brush1, e.CellBounds);
-            brush1.Dispose();
+            e.Graphics.FillRectangle(brush, e.CellBounds);
+            brush.Dispose();
             e.Paint(e.CellBounds, 
                 (DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentForeground));
             e.Handled = true;
@@ -1179,8 +1178,8 @@ namespace Banquet
 
         /// <summary>
         /// Builds a three-level tree: groups, their categories, then their items, with each level
-        /// limited to what the chosen menu contains. num and index1 are the positions of the group
-        /// and category nodes just added, so each must advance exactly once per Add.
+        /// limited to what the chosen menu contains. groupIndex and categoryIndex are the positions
+        /// of the group and category nodes just added, so each must advance exactly once per Add.
         /// </summary>
         private void fillmenu()
         {
@@ -1191,43 +1190,43 @@ namespace Banquet
                 treeView1.Nodes.Clear();
                 if (cbomenu.Text != "")
                 {
-                    DataSet dataSet = new DataSet();
+                    DataSet groupSet = new DataSet();
                     SqlDataAdapter groupAdapter = new SqlDataAdapter("select G_Code,G_Name from POS_BNQ_GROUP_MST where status='A' and g_code in(select C_Group from POS_BNQ_CATEGORY_MST where c_Code in(select Category from POS_BNQ_Item_Mst where i_code in (select Itemcode from POS_bnq_menu_mst where code=@Code))) order by G_ORDER", global.conn);
                     // Convert.ToString turns a null SelectedValue into an empty string. The query
                     // then runs and returns no groups instead of failing.
                     groupAdapter.SelectCommand.Parameters.AddWithValue("@Code", Convert.ToString(cbomenu.SelectedValue));
-                    groupAdapter.Fill(dataSet);
-                    int num = 0;
-                    foreach (DataRow row1 in dataSet.Tables[0].Rows)
+                    groupAdapter.Fill(groupSet);
+                    int groupIndex = 0;
+                    foreach (DataRow groupRow in groupSet.Tables[0].Rows)
                     {
-                        DataSet ds = new DataSet();
+                        DataSet categorySet = new DataSet();
                         SqlDataAdapter categoryAdapter = new SqlDataAdapter("Select C_Code,C_NAME from POS_BNQ_CATEGORY_MST where C_GROUP=@Group and c_Code in(select Category from POS_BNQ_Item_Mst where i_code in (select Itemcode from POS_bnq_menu_mst where code=@Code)) and status='A' order by C_order", global.conn);
-                        categoryAdapter.SelectCommand.Parameters.AddWithValue("@Group", row1["G_CODE"].ToString());
+                        categoryAdapter.SelectCommand.Parameters.AddWithValue("@Group", groupRow["G_CODE"].ToString());
                         categoryAdapter.SelectCommand.Parameters.AddWithValue("@Code", Convert.ToString(cbomenu.SelectedValue));
-                        categoryAdapter.Fill(ds);
-                        TreeNode treeNode = new TreeNode(row1["G_Name"].ToString());
+                        categoryAdapter.Fill(categorySet);
+                        TreeNode treeNode = new TreeNode(groupRow["G_Name"].ToString());
                         treeView1.Nodes.Add(treeNode);
-                        int index1 = 0;
-                        foreach (DataRow row2 in ds.Tables[0].Rows)
+                        int categoryIndex = 0;
+                        foreach (DataRow categoryRow in categorySet.Tables[0].Rows)
                         {
-                            treeView1.Nodes[num].Nodes.Add(row2["C_Name"].ToString());
-                            DataSet dataSet1 = new DataSet();
+                            treeView1.Nodes[groupIndex].Nodes.Add(categoryRow["C_Name"].ToString());
+                            DataSet itemSet = new DataSet();
                             SqlDataAdapter itemAdapter = new SqlDataAdapter("select I_Code,I_Name from POS_BNQ_ITEM_MST where Category=@Category and i_code in (select Itemcode from POS_bnq_menu_mst where code=@Code) order by I_Order", global.conn);
-                            itemAdapter.SelectCommand.Parameters.AddWithValue("@Category", row2["C_Code"].ToString());
+                            itemAdapter.SelectCommand.Parameters.AddWithValue("@Category", categoryRow["C_Code"].ToString());
                             itemAdapter.SelectCommand.Parameters.AddWithValue("@Code", Convert.ToString(cbomenu.SelectedValue));
-                            itemAdapter.Fill(dataSet1);
-                            foreach (DataRow row3 in dataSet1.Tables[0].Rows)
-                                treeView1.Nodes[num].Nodes[index1].Nodes.Add(row3["I_Name"].ToString());
-                            ++index1;
+                            itemAdapter.Fill(itemSet);
+                            foreach (DataRow itemRow in itemSet.Tables[0].Rows)
+                                treeView1.Nodes[groupIndex].Nodes[categoryIndex].Nodes.Add(itemRow["I_Name"].ToString());
+                            ++categoryIndex;
                         }
-                        ++num;
+                        ++groupIndex;
                     }
                 }
                 treeView1.ExpandAll();
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), "Error");
+                MessageBox.Show(ex.Message, "Error");
             }
         }
 
@@ -1239,7 +1238,7 @@ namespace Banquet
         {
             // This handler also fires while the list is bound and reset during load; the
             // empty-text guard skips those calls.
-            if (!(cbomenu.Text != ""))
+            if (cbomenu.Text == "")
                 return;
             fillmenu();
         }
@@ -1412,7 +1411,7 @@ namespace Banquet
         /// </summary>
         private void cboopenitem_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!(cboopenitem.Text != ""))
+            if (cboopenitem.Text == "")
                 return;
             SqlCommand selectCommand = new SqlCommand();
             selectCommand.CommandText = "select * from POS_Bnq_OPEN_Mst where O_Name=@Name";
@@ -1430,7 +1429,7 @@ namespace Banquet
 
         private void cboaccessories_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!(cboaccessories.Text != ""))
+            if (cboaccessories.Text == "")
                 return;
             SqlCommand selectCommand = new SqlCommand();
             selectCommand.CommandText = "select * from POS_Bnq_ACC_Mst where A_Name=@Name";
@@ -1479,17 +1478,17 @@ namespace Banquet
         /// </summary>
         private void btnBillHelp_Click(object sender, EventArgs e)
         {
-            ArrayList arrayList1 = new ArrayList();
-            arrayList1.Add("a.REF_NO");
-            arrayList1.Add("b.GuestName");
-            ArrayList arrayList2 = new ArrayList();
-            arrayList2.Add("Reference No");
-            arrayList2.Add("Guest");
-            ArrayList arrayList3 = new ArrayList();
-            arrayList3.Add(180);
-            arrayList3.Add(380);
+            ArrayList searchColumns = new ArrayList();
+            searchColumns.Add("a.REF_NO");
+            searchColumns.Add("b.GuestName");
+            ArrayList headings = new ArrayList();
+            headings.Add("Reference No");
+            headings.Add("Guest");
+            ArrayList widths = new ArrayList();
+            widths.Add(180);
+            widths.Add(380);
             string selectString = "select a.REF_NO as[Reference No],b.GuestName as [Guest] from POS_BNQ_TRAN a left outer join POS_Guest b on a.GuestID=b.ID and b.Flag='B' where TRN_TYP='B' and a.status=''";
-            lblBillNo.Text = global.objmain.Help_MultiColumn(selectString, arrayList1, arrayList2, "Reference Number Help", 100, 300, arrayList3);
+            lblBillNo.Text = global.objmain.Help_MultiColumn(selectString, searchColumns, headings, "Reference Number Help", 100, 300, widths);
             fillbilldetail();
             calculateBill();
         }
@@ -1521,126 +1520,125 @@ namespace Banquet
         /// </summary>
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            DataTable dataTable1 = new DataTable("detail");
-            dataTable1.Columns.Add("description", typeof(string));
-            dataTable1.Columns.Add("qty", typeof(int));
-            dataTable1.Columns.Add("rate", typeof(double));
-            dataTable1.Columns.Add("order", typeof(int));
-            DataTable dataTable2 = new DataTable("Tax");
-            dataTable2.Columns.Add("taxdesc", typeof(string));
-            dataTable2.Columns.Add("dbltaxable", typeof(double));
-            dataTable2.Columns.Add("dbltax", typeof(double));
-            CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
-            objRpt = new Banquet.Report.RERP_Bill_Print_Format1();
-            DataSet dataSet1 = new DataSet();
-            DataSet dataSet2 = new DataSet();
+            DataTable detailTable = new DataTable("detail");
+            detailTable.Columns.Add("description", typeof(string));
+            detailTable.Columns.Add("qty", typeof(int));
+            detailTable.Columns.Add("rate", typeof(double));
+            detailTable.Columns.Add("order", typeof(int));
+            DataTable taxTable = new DataTable("Tax");
+            taxTable.Columns.Add("taxdesc", typeof(string));
+            taxTable.Columns.Add("dbltaxable", typeof(double));
+            taxTable.Columns.Add("dbltax", typeof(double));
+            CrystalDecisions.CrystalReports.Engine.ReportDocument objRpt = new Banquet.Report.RERP_Bill_Print_Format1();
+            DataSet billSet = new DataSet();
+            DataSet companySet = new DataSet();
             SqlDataAdapter billAdapter = new SqlDataAdapter("SELECT REF_No,DT,b.GuestName,c.F_Name,b.Address_Line1 + ' ' +b.Address_Line2 as [Address],b.Phone,b.email,b.State,b.GSTIN_NO,a.Remark1,a.INCH,a.Discount,a.Total FROM POS_BNQ_TRAN a, POS_Guest b,POS_BNQ_Function_MSt c where  a.GuestID=b.ID  and a.Fun_Code=c.F_Code  and a.REF_No=@BillNo and TRN_TYP='B'", global.conn);
             billAdapter.SelectCommand.Parameters.AddWithValue("@BillNo", lblBillNo.Text);
-            billAdapter.Fill(dataSet1, "bnqtransaction");
+            billAdapter.Fill(billSet, "bnqtransaction");
             // The header values stay empty unless the bill row joins to both a guest and a
             // function; the inner joins drop it otherwise.
-            string index1 = "";
-            string str1 = "";
-            string str2 = "";
-            string str3 = "";
-            string index2 = "";
-            string str4 = "";
-            string str5 = "";
-            string str6 = "";
-            foreach (DataRow row in dataSet1.Tables[0].Rows)
+            string billNo = "";
+            string billDate = "";
+            string buyersName = "";
+            string address = "";
+            string gstin = "";
+            string discount = "";
+            string billAmount = "";
+            string inchargeCode = "";
+            foreach (DataRow row in billSet.Tables[0].Rows)
             {
-                index1 = row["Ref_No"].ToString();
-                str1 = Convert.ToDateTime(row["DT"]).ToString("dd/MM/yyyy");
-                str2 = row["GuestName"].ToString();
-                str3 = row["address"].ToString();
-                index2 = row["GSTIN_NO"].ToString();
-                str4 = Convert.ToDouble(row["Discount"]).ToString("0.00");
-                str5 = Convert.ToDouble(row["Total"]).ToString("0.00");
-                str6 = row["Inch"].ToString();
+                billNo = row["Ref_No"].ToString();
+                billDate = Convert.ToDateTime(row["DT"]).ToString("dd/MM/yyyy");
+                buyersName = row["GuestName"].ToString();
+                address = row["address"].ToString();
+                gstin = row["GSTIN_NO"].ToString();
+                discount = Convert.ToDouble(row["Discount"]).ToString("0.00");
+                billAmount = Convert.ToDouble(row["Total"]).ToString("0.00");
+                inchargeCode = row["Inch"].ToString();
             }
-            DataSet dataSet3 = new DataSet();
+            DataSet venueSet = new DataSet();
             SqlDataAdapter venueAdapter = new SqlDataAdapter("SELECT FUN_DAT,From_Time,To_Time,b.V_Name,Rate,Pax,Pax_Charge FROM POS_BNQ_Venue_TRN a, POS_BNQ_VENUE_MST b where a.Venue=b.V_Code and Flag='B' and a.REFNo=@BillNo", global.conn);
             venueAdapter.SelectCommand.Parameters.AddWithValue("@BillNo", lblBillNo.Text);
-            venueAdapter.Fill(dataSet3, "bnqVenue");
-            int num1 = 0;
+            venueAdapter.Fill(venueSet, "bnqVenue");
+            int order = 0;
             // Each venue becomes two detail lines: the venue at qty 1, and a "Pax Charge" line of
             // pax × per-pax rate. The order counter runs on through accessories and open items.
             // For example, two venues and one accessory give orders 0 to 4.
-            foreach (DataRow row in dataSet3.Tables[0].Rows)
+            foreach (DataRow row in venueSet.Tables[0].Rows)
             {
-                DataRow detailRow = dataTable1.NewRow();
+                DataRow detailRow = detailTable.NewRow();
                 detailRow["description"] = row["V_Name"].ToString();
                 detailRow["qty"] = 1;
                 detailRow["rate"] = row["Rate"].ToString();
-                detailRow["order"] = num1;
-                dataTable1.Rows.Add(detailRow);
-                ++num1;
-                detailRow = dataTable1.NewRow();
+                detailRow["order"] = order;
+                detailTable.Rows.Add(detailRow);
+                ++order;
+                detailRow = detailTable.NewRow();
                 detailRow["description"] = "Pax Charge";
                 // The qty column is int, so the text is converted on assignment, and a fractional
                 // quantity throws here.
                 detailRow["qty"] = row["Pax"].ToString();
                 detailRow["rate"] = row["Pax_Charge"].ToString();
-                detailRow["order"] = num1;
-                dataTable1.Rows.Add(detailRow);
-                ++num1;
+                detailRow["order"] = order;
+                detailTable.Rows.Add(detailRow);
+                ++order;
             }
-            DataSet dataSet4 = new DataSet();
+            DataSet accessorySet = new DataSet();
             SqlDataAdapter accAdapter = new SqlDataAdapter("SELECT QTY,b.A_NAME,Rate FROM POS_BNQ_ACC_TRN a, POS_BNQ_ACC_MST b where a.ACCCODE=b.A_Code and Flag='B' and a.REFNo=@BillNo", global.conn);
             accAdapter.SelectCommand.Parameters.AddWithValue("@BillNo", lblBillNo.Text);
-            accAdapter.Fill(dataSet4, "bnqACC");
-            foreach (DataRow row in dataSet4.Tables[0].Rows)
+            accAdapter.Fill(accessorySet, "bnqACC");
+            foreach (DataRow row in accessorySet.Tables[0].Rows)
             {
-                DataRow detailRow = dataTable1.NewRow();
+                DataRow detailRow = detailTable.NewRow();
                 detailRow["description"] = row["A_Name"].ToString();
                 detailRow["qty"] = row["Qty"].ToString();
                 detailRow["rate"] = row["Rate"].ToString();
-                detailRow["order"] = num1;
-                dataTable1.Rows.Add(detailRow);
-                ++num1;
+                detailRow["order"] = order;
+                detailTable.Rows.Add(detailRow);
+                ++order;
             }
-            DataSet dataSet5 = new DataSet();
+            DataSet openItemSet = new DataSet();
             SqlDataAdapter openAdapter = new SqlDataAdapter("SELECT QTY,b.O_NAME,Rate FROM POS_BNQ_OPEN_TRN a, POS_BNQ_OPEN_MST b where a.OPENCODE=b.O_Code and Flag='B' and a.REFNo=@BillNo", global.conn);
             openAdapter.SelectCommand.Parameters.AddWithValue("@BillNo", lblBillNo.Text);
-            openAdapter.Fill(dataSet5, "bnqOPEN");
-            foreach (DataRow row in dataSet5.Tables[0].Rows)
+            openAdapter.Fill(openItemSet, "bnqOPEN");
+            foreach (DataRow row in openItemSet.Tables[0].Rows)
             {
-                DataRow detailRow = dataTable1.NewRow();
+                DataRow detailRow = detailTable.NewRow();
                 detailRow["description"] = row["O_NAME"].ToString();
                 detailRow["qty"] = row["Qty"].ToString();
                 detailRow["rate"] = row["Rate"].ToString();
-                detailRow["order"] = num1;
-                dataTable1.Rows.Add(detailRow);
-                ++num1;
+                detailRow["order"] = order;
+                detailTable.Rows.Add(detailRow);
+                ++order;
             }
-            objRpt.SetDataSource(dataTable1);
+            objRpt.SetDataSource(detailTable);
             DataSet dataset = new DataSet();
             SqlDataAdapter taxAdapter = new SqlDataAdapter("select * from POS_BNQ_TAX_TRN a,POS_TAXCODE b where a.TAXCODE=b.ID and Bill_No=@BillNo", global.conn);
             taxAdapter.SelectCommand.Parameters.AddWithValue("@BillNo", lblBillNo.Text);
             taxAdapter.Fill(dataset, "tbl");
-            foreach (DataRow row6 in dataset.Tables[0].Rows)
+            foreach (DataRow taxRow in dataset.Tables[0].Rows)
             {
-                DataRow row = dataTable2.NewRow();
-                row["taxdesc"] = row6["TaxName"].ToString();
-                row["dbltaxable"] = row6["TaxOnAmt"].ToString();
-                row["dbltax"] = row6["TaxAmt"].ToString();
-                dataTable2.Rows.Add(row);
+                DataRow row = taxTable.NewRow();
+                row["taxdesc"] = taxRow["TaxName"].ToString();
+                row["dbltaxable"] = taxRow["TaxOnAmt"].ToString();
+                row["dbltax"] = taxRow["TaxAmt"].ToString();
+                taxTable.Rows.Add(row);
             }
             // Subreport 1 takes the tax lines and subreport 0 takes the company header. These
             // indices follow the subreport order in the report file.
-            objRpt.Subreports[1].SetDataSource(dataTable2);
-            new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", global.conn).Fill(dataSet2);
+            objRpt.Subreports[1].SetDataSource(taxTable);
+            new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", global.conn).Fill(companySet);
             // Formula fields expect string literals, hence the single quotes around each value and
             // the doubled quotes inside the names.
-            objRpt.DataDefinition.FormulaFields["billno"].Text = "'" + index1 + "'";
-            objRpt.DataDefinition.FormulaFields["billdate"].Text = "'" + str1 + "'";
-            objRpt.DataDefinition.FormulaFields["buyersname"].Text = "'" + Report.frmSalesReport.FormulaText(str2) + "'";
-            objRpt.DataDefinition.FormulaFields["address"].Text = "'" + Report.frmSalesReport.FormulaText(str3) + "'";
-            objRpt.DataDefinition.FormulaFields["gstin"].Text = "'" + Report.frmSalesReport.FormulaText(index2) + "'";
-            objRpt.DataDefinition.FormulaFields["discount"].Text = "'" + str4 + "'";
-            objRpt.DataDefinition.FormulaFields["billamount"].Text = "'" + str5 + "'";
-            objRpt.DataDefinition.FormulaFields["incharge"].Text = "'" + Report.frmSalesReport.FormulaText(findinchargename(str6)) + "'";
-            objRpt.Subreports[0].SetDataSource(dataSet2.Tables[0]);
+            objRpt.DataDefinition.FormulaFields["billno"].Text = "'" + billNo + "'";
+            objRpt.DataDefinition.FormulaFields["billdate"].Text = "'" + billDate + "'";
+            objRpt.DataDefinition.FormulaFields["buyersname"].Text = "'" + Report.frmSalesReport.FormulaText(buyersName) + "'";
+            objRpt.DataDefinition.FormulaFields["address"].Text = "'" + Report.frmSalesReport.FormulaText(address) + "'";
+            objRpt.DataDefinition.FormulaFields["gstin"].Text = "'" + Report.frmSalesReport.FormulaText(gstin) + "'";
+            objRpt.DataDefinition.FormulaFields["discount"].Text = "'" + discount + "'";
+            objRpt.DataDefinition.FormulaFields["billamount"].Text = "'" + billAmount + "'";
+            objRpt.DataDefinition.FormulaFields["incharge"].Text = "'" + Report.frmSalesReport.FormulaText(findinchargename(inchargeCode)) + "'";
+            objRpt.Subreports[0].SetDataSource(companySet.Tables[0]);
             global.objmain.showReportViewer(objRpt);
         }
 
@@ -1815,7 +1813,7 @@ namespace Banquet
             label40 = new System.Windows.Forms.Label();
             label39 = new System.Windows.Forms.Label();
             txtopendiscamt = new System.Windows.Forms.TextBox();
-            textBox8txtopendiscper = new System.Windows.Forms.TextBox();
+            txtopendiscper = new System.Windows.Forms.TextBox();
             txtaccdiscamt = new System.Windows.Forms.TextBox();
             txtaccdiscper = new System.Windows.Forms.TextBox();
             txtvenuediscamt = new System.Windows.Forms.TextBox();
@@ -3262,7 +3260,7 @@ namespace Banquet
             groupBox1.Controls.Add(label40);
             groupBox1.Controls.Add(label39);
             groupBox1.Controls.Add(txtopendiscamt);
-            groupBox1.Controls.Add(textBox8txtopendiscper);
+            groupBox1.Controls.Add(txtopendiscper);
             groupBox1.Controls.Add(txtaccdiscamt);
             groupBox1.Controls.Add(txtaccdiscper);
             groupBox1.Controls.Add(txtvenuediscamt);
@@ -3306,13 +3304,13 @@ namespace Banquet
             txtopendiscamt.Size = new System.Drawing.Size(72, 25);
             txtopendiscamt.TabIndex = 11;
             // 
-            // textBox8txtopendiscper
+            // txtopendiscper
             // 
-            textBox8txtopendiscper.Font = new System.Drawing.Font("Segoe UI", 9.75F);
-            textBox8txtopendiscper.Location = new System.Drawing.Point(88, 141);
-            textBox8txtopendiscper.Name = "textBox8txtopendiscper";
-            textBox8txtopendiscper.Size = new System.Drawing.Size(56, 25);
-            textBox8txtopendiscper.TabIndex = 10;
+            txtopendiscper.Font = new System.Drawing.Font("Segoe UI", 9.75F);
+            txtopendiscper.Location = new System.Drawing.Point(88, 141);
+            txtopendiscper.Name = "txtopendiscper";
+            txtopendiscper.Size = new System.Drawing.Size(56, 25);
+            txtopendiscper.TabIndex = 10;
             // 
             // txtaccdiscamt
             // 
