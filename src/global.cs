@@ -91,8 +91,8 @@ namespace Banquet
                 SqlCommand cmd = new SqlCommand();
                 cmd.CommandText = strsql;
                 cmd.Connection = conn;
-                object msg = cmd.ExecuteScalar();
-                return msg.ToString();
+                object result = cmd.ExecuteScalar();
+                return result.ToString();
             }
             catch (Exception)
             {
@@ -147,7 +147,7 @@ namespace Banquet
                 cmd.Connection = conn;
                 cmd.ExecuteNonQuery();
             }
-            catch (Exception ex) { MessageBox.Show(ex.Message.ToString()); }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
         /// <summary>
         /// Splits a reference into the prefix before its first digit and a numeric tail, then
@@ -157,15 +157,10 @@ namespace Banquet
         public static string GenNextNumber(string refno)
         {
             returnval = "";
-            string strinvno = refno;
-            string strtrnuimasktmp = "";
-            strtrnuimasktmp = strinvno;
-            int intval;
             int intpos = 0;
-            for (int j = 0; j <= strtrnuimasktmp.Length - 1; j++)
+            for (int j = 0; j <= refno.Length - 1; j++)
             {
-                intval = 0;
-                if (Int32.TryParse(strtrnuimasktmp.Substring(j, 1), out intval))
+                if (Int32.TryParse(refno.Substring(j, 1), out _))
                 {
                     intpos = j;
                     break;
@@ -175,17 +170,17 @@ namespace Banquet
             // at all. In either case no prefix is kept.
             if (intpos > 0)
             {
-               returnval = strtrnuimasktmp.Substring(0, intpos);
+               returnval = refno.Substring(0, intpos);
             }
             string strnum="";
-            for (int j = intpos; j <= strtrnuimasktmp.Length; j++)
+            for (int j = intpos; j <= refno.Length; j++)
             {
                 strnum = strnum + "0";
             }
             // Everything from the first digit on must parse as Int32. An empty reference, "AB12C",
             // a reference with no digits or a tail above Int32.MaxValue makes Convert.ToInt32
             // throw, and nothing in this method catches it.
-            string strtrnnum = (Convert.ToInt32(strtrnuimasktmp.Substring(intpos)) + 1).ToString();
+            string strtrnnum = (Convert.ToInt32(refno.Substring(intpos)) + 1).ToString();
             if (strnum.Length > strtrnnum.Length)
             {
                 strtrnnum = strtrnnum.PadLeft(strnum.Length - 1, '0');
@@ -402,12 +397,12 @@ namespace Banquet
         /// </summary>
         private static void wa_OnLoginSuccess(string phoneNumber, byte[] data)
         {
-            string pathToFile = Convert.ToBase64String(data);
+            string base64Data = Convert.ToBase64String(data);
             try
             {
-                System.IO.File.WriteAllText(getDatFileName(phoneNumber), pathToFile);
+                System.IO.File.WriteAllText(getDatFileName(phoneNumber), base64Data);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -448,7 +443,6 @@ namespace Banquet
                         smsMsg = smsMsg.Replace("<<Items>>", items);
                         smsbillingguest = Convert.ToBoolean(dr["ACT_SMSBillingGuest"]);
                         smsbillingmanagement = Convert.ToBoolean(dr["ACT_SMSBillingManagement"]);
-                        string port = dr["SMS_PORT"].ToString();
                         
                         // The reader has to be closed before the inserts below run on the same
                         // connection.
@@ -490,8 +484,6 @@ namespace Banquet
                 // whether or not the branch above already closed it.
                 dr.Dispose();
                 cmd.Dispose();
-                string UId = "";
-                string PWD = "";
                 cmd.Parameters.Clear();
                 cmd.CommandText = "Select ACT_WHATS,ACT_SMSBillingGuest,ACT_SMSBillingManagement,WHATS_UID,WHATS_PWD,msg_billingGuest from POS_Config";
                 cmd.Connection = conn;
@@ -509,9 +501,6 @@ namespace Banquet
                         smsMsg = smsMsg.Replace("<<Items>>", items);
                         smsbillingguest = Convert.ToBoolean(dr["ACT_SMSBillingGuest"]);
                         smsbillingmanagement = Convert.ToBoolean(dr["ACT_SMSBillingManagement"]);
-
-                        UId = dr["WHATS_UID"].ToString();
-                        PWD = dr["WHATS_PWD"].ToString();
                         dr.Dispose();
                         cmd.Dispose();
 
@@ -564,7 +553,7 @@ namespace Banquet
             {
                 // A reader left open by the error would block every later command on conn.
                 if (dr != null) dr.Dispose();
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -883,9 +872,9 @@ namespace Banquet
         public static void drawrectanglePanel(Panel pnl, int x, int y, int w, int h)
         {
             Graphics g1 = pnl.CreateGraphics();
-            Pen blackPen = new Pen(Color.Red, 2);
-            g1.DrawRectangle(blackPen, x, y, w, h);
-            blackPen.Dispose();
+            Pen redPen = new Pen(Color.Red, 2);
+            g1.DrawRectangle(redPen, x, y, w, h);
+            redPen.Dispose();
             g1.Dispose();
         }
         /// <summary>
@@ -1162,7 +1151,6 @@ namespace Banquet
             else
             {
                 SqlCommand cmd = new SqlCommand();
-                cmd.Connection = conn;
                 cmd.CommandText = "select From_R,To_R from POS_CUR_Conversion where From_CUR=@From_CUR and TO_CUR=@TO_CUR and flag='U'";
                 cmd.Parameters.AddWithValue("@From_CUR", FromUOM);
                 cmd.Parameters.AddWithValue("@TO_CUR", ToUOM);
@@ -1416,8 +1404,7 @@ namespace Banquet
                 string strrefno = "";
 
                 SqlCommand cmd = new SqlCommand();
-                string strbarccode = "";
-                string strbarccodetmp = "";
+                string strstoredref = "";
 
                 // trntype goes into the SQL text as a column name, so it must be one of the
                 // columns of POS_BNQ_Config.
@@ -1426,18 +1413,15 @@ namespace Banquet
                 SqlDataReader dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
-                    strbarccode = dr[0].ToString();
+                    strstoredref = dr[0].ToString();
                 }
                 dr.Dispose();
                 cmd.Dispose();
 
-                strbarccodetmp = strbarccode;
-                int intval;
                 int intpos = 0;
-                for (int j = 0; j <= strbarccodetmp.Length - 1; j++)
+                for (int j = 0; j <= strstoredref.Length - 1; j++)
                 {
-                    intval = 0;
-                    if (Int32.TryParse(strbarccodetmp.Substring(j, 1), out intval))
+                    if (Int32.TryParse(strstoredref.Substring(j, 1), out _))
                     {
                         intpos = j;
                         break;
@@ -1445,28 +1429,28 @@ namespace Banquet
                 }
                 if (intpos > 0)
                 {
-                    strrefno = strbarccodetmp.Substring(0, intpos);
+                    strrefno = strstoredref.Substring(0, intpos);
                 }
 
                 string strnum = "";
-                for (int j = intpos; j <= strbarccodetmp.Length; j++)
+                for (int j = intpos; j <= strstoredref.Length; j++)
                 {
                     strnum = strnum + "0";
                 }
 
                 // An empty or missing config value, or a non-numeric tail, throws here. The catch
                 // then shows the message and returns "".
-                string strbarccodenum = Convert.ToInt32(strbarccodetmp.Substring(intpos)).ToString();
-                if (strnum.Length > strbarccodenum.Length)
+                string strrefnum = Convert.ToInt32(strstoredref.Substring(intpos)).ToString();
+                if (strnum.Length > strrefnum.Length)
                 {
-                    strbarccodenum = strbarccodenum.PadLeft(strnum.Length - 1, '0');
+                    strrefnum = strrefnum.PadLeft(strnum.Length - 1, '0');
                 }
-                strrefno = strrefno + strbarccodenum;
+                strrefno = strrefno + strrefnum;
                 return strrefno;
             }
             catch(Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
                 return "";
             }
         }

@@ -106,13 +106,13 @@ namespace Banquet
 	{
 		try
 		{
-		System.Diagnostics.Process Calc = System.Diagnostics.Process.Start("calc.exe");
+		System.Diagnostics.Process calc = System.Diagnostics.Process.Start("calc.exe");
 		// Blocks the UI thread until calc.exe is ready for input.
-		Calc.WaitForInputIdle();
+		calc.WaitForInputIdle();
 		}
 		catch(Exception ex)
 		{
-			MessageBox.Show(ex.Message.ToString());
+			MessageBox.Show(ex.Message);
 		}
 	}
 
@@ -128,7 +128,7 @@ namespace Banquet
 		}
 		catch(Exception ex)
 		{
-			MessageBox.Show(ex.Message.ToString());
+			MessageBox.Show(ex.Message);
 		}
 	}
 
@@ -142,7 +142,7 @@ namespace Banquet
 		}
 		catch(Exception ex)
 		{
-			MessageBox.Show(ex.Message.ToString());
+			MessageBox.Show(ex.Message);
 		}
 	}
 
@@ -195,7 +195,7 @@ namespace Banquet
 		}
 		catch(Exception ex)
 		{
-			MessageBox.Show(ex.Message.ToString());
+			MessageBox.Show(ex.Message);
 		}
 	}
 
@@ -323,8 +323,8 @@ namespace Banquet
 		global.ConnectionClose();
 		// The form is found by its Name, which InitializeComponent sets to "mdibanquet". If the
 		// Name changes, the lookup returns null and Close throws.
-		mdibanquet mg1=(mdibanquet)Application.OpenForms["mdibanquet"];
-		mg1.Close();
+		mdibanquet mainForm=(mdibanquet)Application.OpenForms["mdibanquet"];
+		mainForm.Close();
 
 	}
 
@@ -417,8 +417,8 @@ namespace Banquet
 	private void newToolStripButton_Click(object sender, System.EventArgs e)
 	{
 		global.ConnectionClose();
-		mdibanquet mg1=(mdibanquet)Application.OpenForms["mdibanquet"];
-		mg1.Close();
+		mdibanquet mainForm=(mdibanquet)Application.OpenForms["mdibanquet"];
+		mainForm.Close();
 
 	}
 

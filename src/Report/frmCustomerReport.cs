@@ -360,7 +360,7 @@ namespace Banquet.Report
             {
                 // Any failure in a query, a binding or the viewer ends here. No report is shown
                 // and only the message text is displayed.
-                MessageBox.Show(ex.Message.ToString(), "Error");
+                MessageBox.Show(ex.Message, "Error");
             }
         }
 

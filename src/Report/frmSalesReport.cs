@@ -429,7 +429,7 @@ namespace Banquet.Report
                 // Errors from the report classes, database log-on and formula fields, and from the
                 // viewer call, all end here. The form stays open, so the user can change the
                 // filters and try again.
-                MessageBox.Show(ex.Message.ToString(), "Error");
+                MessageBox.Show(ex.Message, "Error");
             }
         }
     }
