@@ -78,7 +78,7 @@ namespace Banquet.Report
             this.dtpfromdate.Value = global.objmain.Get_SYSDATE();
             this.dtptodate.Value = global.objmain.Get_SYSDATE();
             this.dtpondate.Value = global.objmain.Get_SYSDATE();
-            // These names are matched word for word by findmonthname; change both together.
+            // These names are matched word for word by findmonthnumber; change both together.
             this.cbomonth.Items.Add("January");
             this.cbomonth.Items.Add("February");
             this.cbomonth.Items.Add("March");
@@ -156,7 +156,7 @@ namespace Banquet.Report
         /// in Load exactly. Any other text, including something typed into the combo box, falls
         /// through to "12". The caller never passes an empty string.
         /// </summary>
-        private string findmonthname(string strmonthname)
+        private string findmonthnumber(string strmonthname)
         {
             if (strmonthname == "January") return "01";
             else if (strmonthname == "February") return "02";
@@ -185,8 +185,7 @@ namespace Banquet.Report
 
                     if (optallguest.Checked == true)
                     {
-                        CrystalDecisions.CrystalReports.Engine.ReportDocument doc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
-                        doc = new RERP_Customer_List();
+                        ReportDocument doc = new RERP_Customer_List();
 
                         // Only guests are listed; a guest without a city row gets a null City.
                         if (optid.Checked == true)
@@ -202,9 +201,9 @@ namespace Banquet.Report
                         // subreport. Each report used here must therefore have at least one
                         // subreport.
                         adap = new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", global.conn);
-                        DataSet ds1 = new DataSet();
-                        adap.Fill(ds1);
-                        ((ReportDocument)(doc.Subreports[0])).SetDataSource(ds1.Tables[0]);
+                        DataSet company = new DataSet();
+                        adap.Fill(company);
+                        doc.Subreports[0].SetDataSource(company.Tables[0]);
                         // The formula text is a Crystal string literal, so it keeps its single
                         // quotes.
                         doc.DataDefinition.FormulaFields["header"].Text = "'Customer List'";
@@ -212,8 +211,7 @@ namespace Banquet.Report
                     }
                     if (optanniv.Checked == true)
                     {
-                        CrystalDecisions.CrystalReports.Engine.ReportDocument doc1 = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
-                        doc1 = new RERP_CUSTOMER_LIST_DOM();
+                        ReportDocument doc = new RERP_CUSTOMER_LIST_DOM();
 
                         if (optMonth.Checked == true)
                         {
@@ -222,14 +220,14 @@ namespace Banquet.Report
                             if (cbomonth.Text != "")
                             {
                                 // The month number is put into the SQL text as a literal. For
-                                // "August", findmonthname returns "08", which SQL Server reads as
+                                // "August", findmonthnumber returns "08", which SQL Server reads as
                                 // the integer 8.
                                 if (optid.Checked == true)
                                     adap = new SqlDataAdapter("SELECT ID,GuestName,Phone,Email,Address_Line1 +' '+ Address_Line2 as Address,DOM from POS_Guest " +
-                                        " where flag='B' and month(dom)=" + findmonthname(cbomonth.Text) + " order by ID ", global.conn);
+                                        " where flag='B' and month(dom)=" + findmonthnumber(cbomonth.Text) + " order by ID ", global.conn);
                                 else
                                     adap = new SqlDataAdapter("SELECT ID,GuestName,Phone,Email,Address_Line1 +' '+ Address_Line2 as Address,DOM from POS_Guest" +
-                                        " where flag='B'  and month(dom)=" + findmonthname(cbomonth.Text) + " order by GuestName ", global.conn);
+                                        " where flag='B'  and month(dom)=" + findmonthnumber(cbomonth.Text) + " order by GuestName ", global.conn);
                             }
                             else
                             {
@@ -275,31 +273,30 @@ namespace Banquet.Report
                         // binding to work.
                         adap.Fill(ds, "GuestDOM");
 
-                        doc1.SetDataSource(ds);
+                        doc.SetDataSource(ds);
                         adap = new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", global.conn);
-                        DataSet ds2 = new DataSet();
-                        adap.Fill(ds2);
-                        ((ReportDocument)(doc1.Subreports[0])).SetDataSource(ds2.Tables[0]);
-                        doc1.DataDefinition.FormulaFields["header"].Text = "'Customer List'";
-                        global.objmain.showReportViewer(doc1);
+                        DataSet company = new DataSet();
+                        adap.Fill(company);
+                        doc.Subreports[0].SetDataSource(company.Tables[0]);
+                        doc.DataDefinition.FormulaFields["header"].Text = "'Customer List'";
+                        global.objmain.showReportViewer(doc);
 
                        
                     }
 
                     if (optdob.Checked == true)
                     {
-                        CrystalDecisions.CrystalReports.Engine.ReportDocument doc2 = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
-                        doc2 = new RERP_CUSTOMER_LIST_DOB();
+                        ReportDocument doc = new RERP_CUSTOMER_LIST_DOB();
                         if (optMonth.Checked == true)
                         {
                             if (cbomonth.Text != "")
                             {
                                 if (optid.Checked == true)
                                     adap = new SqlDataAdapter("SELECT ID,GuestName,Phone,Email,Address_Line1 +' '+ Address_Line2 as Address,DOB from POS_Guest " +
-                                        " where flag='B' and month(dob)=" + findmonthname(cbomonth.Text) + " order by ID ", global.conn);
+                                        " where flag='B' and month(dob)=" + findmonthnumber(cbomonth.Text) + " order by ID ", global.conn);
                                 else
                                     adap = new SqlDataAdapter("SELECT ID,GuestName,Phone,Email,Address_Line1 +' '+ Address_Line2 as Address,DOB from POS_Guest" +
-                                        " where flag='B'  and month(dob)=" + findmonthname(cbomonth.Text) + " order by GuestName ", global.conn);
+                                        " where flag='B'  and month(dob)=" + findmonthnumber(cbomonth.Text) + " order by GuestName ", global.conn);
                             }
                             else
                             {
@@ -343,13 +340,13 @@ namespace Banquet.Report
                         // to work.
                         adap.Fill(ds, "GuestDOB");
 
-                        doc2.SetDataSource(ds);
+                        doc.SetDataSource(ds);
                         adap = new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", global.conn);
-                        DataSet ds3 = new DataSet();
-                        adap.Fill(ds3);
-                        ((ReportDocument)(doc2.Subreports[0])).SetDataSource(ds3.Tables[0]);
-                        doc2.DataDefinition.FormulaFields["header"].Text = "'Customer List'";
-                        global.objmain.showReportViewer(doc2);
+                        DataSet company = new DataSet();
+                        adap.Fill(company);
+                        doc.Subreports[0].SetDataSource(company.Tables[0]);
+                        doc.DataDefinition.FormulaFields["header"].Text = "'Customer List'";
+                        global.objmain.showReportViewer(doc);
 
 
                     }

@@ -36,7 +36,7 @@ namespace Banquet.Report
             using (Graphics g = Graphics.FromImage(buttonBackgroundImage))
             {
                 Rectangle rect = new Rectangle(0, 0, buttonBackgroundImage.Width, buttonBackgroundImage.Height);
-                using (var gradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, @global.objmain.Get_btnbackcolor1(), @global.objmain.Get_btnbackcolor2(), System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+                using (var gradientBrush = new LinearGradientBrush(rect, global.objmain.Get_btnbackcolor1(), global.objmain.Get_btnbackcolor2(), LinearGradientMode.Vertical))
                 {
                     g.FillRectangle(gradientBrush, rect);
                 }
@@ -46,13 +46,13 @@ namespace Banquet.Report
             foreach (Control ctrl in buttons)
             {
                 ctrl.BackgroundImage = buttonBackgroundImage;
-                ctrl.ForeColor = @global.objmain.Get_buttonforecolor();
+                ctrl.ForeColor = global.objmain.Get_buttonforecolor();
             }
         }
 
         private void frmDocReprint_Load(object sender, EventArgs e)
         {
-            lblCaption.ForeColor = @global.objmain.Get_captioncolor();
+            lblCaption.ForeColor = global.objmain.Get_captioncolor();
             if (rpflag == "E")
             {
                 lblCaption.Text = "Function Prospectus Reprint";
@@ -82,7 +82,7 @@ namespace Banquet.Report
             try
             {
                 using (LinearGradientBrush grad = new LinearGradientBrush(
-                       this.ClientRectangle, @global.objmain.Get_bakcolor(), @global.objmain.Get_forcolor(), 90f))
+                       this.ClientRectangle, global.objmain.Get_bakcolor(), global.objmain.Get_forcolor(), 90f))
                 {
                     e.Graphics.FillRectangle(grad, this.ClientRectangle);
                 }
@@ -93,7 +93,7 @@ namespace Banquet.Report
         private string findguestname(string guestcode)
         {
             string fn = "";
-            DataSet ds = @global.GetDataset("select GuestName from POS_Guest where GuestID='" + SqlText(guestcode) + "'", "tbl");
+            DataSet ds = global.GetDataset("select GuestName from POS_Guest where GuestID='" + SqlText(guestcode) + "'", "tbl");
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 fn = dr["GuestName"].ToString();
@@ -105,7 +105,7 @@ namespace Banquet.Report
         private string findpaymentmode(string paymode)
         {
             string fn = "";
-            DataSet ds = @global.GetDataset("select SETT_Desc from POS_Settlement_Mst where ID='" + SqlText(paymode) + "'", "tbl");
+            DataSet ds = global.GetDataset("select SETT_Desc from POS_Settlement_Mst where ID='" + SqlText(paymode) + "'", "tbl");
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 fn = dr["Sett_Desc"].ToString();
@@ -127,7 +127,7 @@ namespace Banquet.Report
                 string menu = "";
                 string incharge = "";
                 string status = "";
-                DataSet ds1 = @global.GetDataset("select Menu,INCH,STS from POS_BNQ_TRAN where REF_No='" + refno + "' and TRN_TYP='E' ", "tbl");
+                DataSet ds1 = global.GetDataset("select Menu,INCH,STS from POS_BNQ_TRAN where REF_No='" + refno + "' and TRN_TYP='E' ", "tbl");
                 foreach(DataRow dr in ds1.Tables[0].Rows)
                 {
                     menu = dr["Menu"].ToString();
@@ -142,7 +142,7 @@ namespace Banquet.Report
                     status="Cancelled";
                 if(incharge!="")
                 {
-                    DataSet intemp = @global.GetDataset("select Description from POS_Online_Mst where ID='" + SqlText(incharge) + "' and Flag='IN'","tbl");
+                    DataSet intemp = global.GetDataset("select Description from POS_Online_Mst where ID='" + SqlText(incharge) + "' and Flag='IN'","tbl");
                     foreach (DataRow dr in intemp.Tables[0].Rows)
                     {
                         incharge = dr[0].ToString();
@@ -150,34 +150,34 @@ namespace Banquet.Report
                 }
                 if (menu != "")
                 {
-                    DataSet mutemp = @global.GetDataset("select distinct Name from POS_BNQ_MENU_MST where Code='" + SqlText(menu) + "'", "tbl");
+                    DataSet mutemp = global.GetDataset("select distinct Name from POS_BNQ_MENU_MST where Code='" + SqlText(menu) + "'", "tbl");
                     foreach (DataRow dr in mutemp.Tables[0].Rows)
                     {
                         menu = dr["Name"].ToString();
                     }
                 }
 
-                adap = new SqlDataAdapter("SELECT REF_No,DT,b.GuestName,c.F_Name,b.Address_Line1+ ' '+ b.Address_Line2 as Address,b.Phone,b.email,a.sts,a.Remark1 FROM POS_BNQ_TRAN a, POS_Guest b,POS_BNQ_Function_MSt c where  a.GuestID=b.ID and b.Flag='B' and a.Fun_Code=c.F_Code  and a.REF_No='" + refno + "' and TRN_TYP='E'", @global.conn);
+                adap = new SqlDataAdapter("SELECT REF_No,DT,b.GuestName,c.F_Name,b.Address_Line1+ ' '+ b.Address_Line2 as Address,b.Phone,b.email,a.sts,a.Remark1 FROM POS_BNQ_TRAN a, POS_Guest b,POS_BNQ_Function_MSt c where  a.GuestID=b.ID and b.Flag='B' and a.Fun_Code=c.F_Code  and a.REF_No='" + refno + "' and TRN_TYP='E'", global.conn);
                 adap.Fill(dspos, "bnqtransaction");
                 frmreport.SetDataSource(dspos);
 
-                DataSet linen = new DataSet();
-                adap = new SqlDataAdapter("SELECT FUN_DAT,From_Time,To_Time,b.V_Name,Pax,Pax_Charge FROM POS_BNQ_Venue_TRN a, POS_BNQ_VENUE_MST b where a.Venue=b.V_Code and Flag='E' and a.REFNo='" + refno + "'", @global.conn);
-                adap.Fill(linen, "bnqVenue");
-                frmreport.Subreports[3].SetDataSource(linen.Tables[0]);
+                DataSet venues = new DataSet();
+                adap = new SqlDataAdapter("SELECT FUN_DAT,From_Time,To_Time,b.V_Name,Pax,Pax_Charge FROM POS_BNQ_Venue_TRN a, POS_BNQ_VENUE_MST b where a.Venue=b.V_Code and Flag='E' and a.REFNo='" + refno + "'", global.conn);
+                adap.Fill(venues, "bnqVenue");
+                frmreport.Subreports[3].SetDataSource(venues.Tables[0]);
 
                 DataSet acc = new DataSet();
-                adap = new SqlDataAdapter("SELECT QTY,b.A_NAME FROM POS_BNQ_ACC_TRN a, POS_BNQ_ACC_MST b where a.ACCCODE=b.A_Code and Flag='E' and a.REFNo='" + refno + "'", @global.conn);
+                adap = new SqlDataAdapter("SELECT QTY,b.A_NAME FROM POS_BNQ_ACC_TRN a, POS_BNQ_ACC_MST b where a.ACCCODE=b.A_Code and Flag='E' and a.REFNo='" + refno + "'", global.conn);
                 adap.Fill(acc, "bnqACC");
                 frmreport.Subreports[0].SetDataSource(acc.Tables[0]);
 
                 DataSet open = new DataSet();
-                adap = new SqlDataAdapter("SELECT QTY,b.O_NAME FROM POS_BNQ_OPEN_TRN a, POS_BNQ_OPEN_MST b where a.OPENCODE=b.O_Code and Flag='E' and a.REFNo='" + refno + "'", @global.conn);
+                adap = new SqlDataAdapter("SELECT QTY,b.O_NAME FROM POS_BNQ_OPEN_TRN a, POS_BNQ_OPEN_MST b where a.OPENCODE=b.O_Code and Flag='E' and a.REFNo='" + refno + "'", global.conn);
                 adap.Fill(open, "bnqOPEN");
                 frmreport.Subreports[2].SetDataSource(open.Tables[0]);
 
 
-                adap = new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", @global.conn);
+                adap = new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", global.conn);
                 dsloc = new DataSet();
                 adap.Fill(dsloc);
                 frmreport.Subreports[1].SetDataSource(dsloc.Tables[0]);
@@ -186,7 +186,7 @@ namespace Banquet.Report
                 frmreport.DataDefinition.FormulaFields["incharge"].Text = "'" + frmSalesReport.FormulaText(incharge) + "'";
                 frmreport.DataDefinition.FormulaFields["status"].Text = "'" + status + "'";
 
-                @global.objmain.showReportViewer(frmreport);
+                global.objmain.showReportViewer(frmreport);
             }
             else if (rpflag == "O")
             {
@@ -197,7 +197,7 @@ namespace Banquet.Report
                 string menu = "";
                 string incharge = "";
                 string status = "";
-                DataSet ds1 = @global.GetDataset("select Menu,INCH,STS from POS_BNQ_TRAN where REF_No='" + refno + "' and TRN_TYP='R' ", "tbl");
+                DataSet ds1 = global.GetDataset("select Menu,INCH,STS from POS_BNQ_TRAN where REF_No='" + refno + "' and TRN_TYP='R' ", "tbl");
                 foreach (DataRow dr in ds1.Tables[0].Rows)
                 {
                     menu = dr["Menu"].ToString();
@@ -212,7 +212,7 @@ namespace Banquet.Report
                     status = "Cancelled";
                 if (incharge != "")
                 {
-                    DataSet intemp = @global.GetDataset("select Description from POS_Online_Mst where ID='" + SqlText(incharge) + "' and Flag='IN'", "tbl");
+                    DataSet intemp = global.GetDataset("select Description from POS_Online_Mst where ID='" + SqlText(incharge) + "' and Flag='IN'", "tbl");
                     foreach (DataRow dr in intemp.Tables[0].Rows)
                     {
                         incharge = dr[0].ToString();
@@ -220,52 +220,48 @@ namespace Banquet.Report
                 }
                 if (menu != "")
                 {
-                    DataSet mutemp = @global.GetDataset("select distinct Name from POS_BNQ_MENU_MST where Code='" + SqlText(menu) + "'", "tbl");
+                    DataSet mutemp = global.GetDataset("select distinct Name from POS_BNQ_MENU_MST where Code='" + SqlText(menu) + "'", "tbl");
                     foreach (DataRow dr in mutemp.Tables[0].Rows)
                     {
                         menu = dr["Name"].ToString();
                     }
                 }
 
-                adap = new SqlDataAdapter("SELECT REF_No,DT,b.GuestName,c.F_Name,b.Address_Line1+ ' '+b.Address_Line2 as Address,b.Phone,b.email,a.sts,a.Remark1 FROM POS_BNQ_TRAN a, POS_Guest b,POS_BNQ_Function_MSt c where  a.GuestID=b.ID and b.Flag='B' and a.Fun_Code=c.F_Code  and a.REF_No='" + refno + "' and TRN_TYP='R'", @global.conn);
+                adap = new SqlDataAdapter("SELECT REF_No,DT,b.GuestName,c.F_Name,b.Address_Line1+ ' '+b.Address_Line2 as Address,b.Phone,b.email,a.sts,a.Remark1 FROM POS_BNQ_TRAN a, POS_Guest b,POS_BNQ_Function_MSt c where  a.GuestID=b.ID and b.Flag='B' and a.Fun_Code=c.F_Code  and a.REF_No='" + refno + "' and TRN_TYP='R'", global.conn);
                 adap.Fill(dspos, "bnqtransaction");
                 frmreport.SetDataSource(dspos);
 
 
-                DataSet linen = new DataSet();
-                adap = new SqlDataAdapter("SELECT FUN_DAT,From_Time,To_Time,b.V_Name,Pax,Pax_Charge FROM POS_BNQ_Venue_TRN a, POS_BNQ_VENUE_MST b where a.Venue=b.V_Code and Flag='R' and a.REFNo='" + refno + "'", @global.conn);
-                adap.Fill(linen, "bnqVenue");
-                string sup = frmreport.Subreports[3].Name;
-                frmreport.Subreports[4].SetDataSource(linen.Tables[0]);
+                DataSet venues = new DataSet();
+                adap = new SqlDataAdapter("SELECT FUN_DAT,From_Time,To_Time,b.V_Name,Pax,Pax_Charge FROM POS_BNQ_Venue_TRN a, POS_BNQ_VENUE_MST b where a.Venue=b.V_Code and Flag='R' and a.REFNo='" + refno + "'", global.conn);
+                adap.Fill(venues, "bnqVenue");
+                frmreport.Subreports[4].SetDataSource(venues.Tables[0]);
 
                 DataSet acc = new DataSet();
-                adap = new SqlDataAdapter("SELECT QTY,b.A_NAME FROM POS_BNQ_ACC_TRN a, POS_BNQ_ACC_MST b where a.ACCCODE=b.A_Code and Flag='R' and a.REFNo='" + refno + "'", @global.conn);
+                adap = new SqlDataAdapter("SELECT QTY,b.A_NAME FROM POS_BNQ_ACC_TRN a, POS_BNQ_ACC_MST b where a.ACCCODE=b.A_Code and Flag='R' and a.REFNo='" + refno + "'", global.conn);
                 adap.Fill(acc, "bnqACC");
                 frmreport.Subreports[0].SetDataSource(acc.Tables[0]);
 
                 DataSet open = new DataSet();
-                adap = new SqlDataAdapter("SELECT QTY,b.O_NAME FROM POS_BNQ_OPEN_TRN a, POS_BNQ_OPEN_MST b where a.OPENCODE=b.O_Code and Flag='R' and a.REFNo='" + refno + "'", @global.conn);
+                adap = new SqlDataAdapter("SELECT QTY,b.O_NAME FROM POS_BNQ_OPEN_TRN a, POS_BNQ_OPEN_MST b where a.OPENCODE=b.O_Code and Flag='R' and a.REFNo='" + refno + "'", global.conn);
                 adap.Fill(open, "bnqOPEN");
                 frmreport.Subreports[3].SetDataSource(open.Tables[0]);
-                sup = frmreport.Subreports[2].Name;
 
                 DataSet opennote = new DataSet();
-                adap = new SqlDataAdapter("SELECT Note1,Note2,Note3,Note4 FROM POS_BNQ_RES_NOTE where REF_No='" + refno + "'", @global.conn);
+                adap = new SqlDataAdapter("SELECT Note1,Note2,Note3,Note4 FROM POS_BNQ_RES_NOTE where REF_No='" + refno + "'", global.conn);
                 adap.Fill(opennote, "bnqNote");
                 frmreport.Subreports[2].SetDataSource(opennote.Tables[0]);
-                sup = frmreport.Subreports[4].Name;
 
-                adap = new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", @global.conn);
+                adap = new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", global.conn);
                 dsloc = new DataSet();
                 adap.Fill(dsloc);
                 frmreport.Subreports[1].SetDataSource(dsloc.Tables[0]);
-                sup = frmreport.Subreports[0].Name;
 
                 frmreport.DataDefinition.FormulaFields["menu"].Text = "'" + frmSalesReport.FormulaText(menu) + "'";
                 frmreport.DataDefinition.FormulaFields["incharge"].Text = "'" + frmSalesReport.FormulaText(incharge) + "'";
                 frmreport.DataDefinition.FormulaFields["status"].Text = "'" + status + "'";
 
-                @global.objmain.showReportViewer(frmreport);
+                global.objmain.showReportViewer(frmreport);
             }
             else if (rpflag == "B")
             {
@@ -297,7 +293,7 @@ namespace Banquet.Report
 
 
 
-                adap = new SqlDataAdapter("SELECT REF_No,DT,b.GuestName,c.F_Name,b.Address_Line1+' '+b.Address_Line2 as Address,b.Phone,b.email,b.State,b.GSTIN_NO,a.Remark1,a.INCH,a.Discount,a.Total FROM POS_BNQ_TRAN a, POS_Guest b,POS_BNQ_Function_MSt c where  a.GuestID=b.ID  and a.Fun_Code=c.F_Code  and a.REF_No='" + refno + "' and TRN_TYP='B'", @global.conn);
+                adap = new SqlDataAdapter("SELECT REF_No,DT,b.GuestName,c.F_Name,b.Address_Line1+' '+b.Address_Line2 as Address,b.Phone,b.email,b.State,b.GSTIN_NO,a.Remark1,a.INCH,a.Discount,a.Total FROM POS_BNQ_TRAN a, POS_Guest b,POS_BNQ_Function_MSt c where  a.GuestID=b.ID  and a.Fun_Code=c.F_Code  and a.REF_No='" + refno + "' and TRN_TYP='B'", global.conn);
                 adap.Fill(dspos, "bnqtransaction");
                 foreach (DataRow dr in dspos.Tables[0].Rows)
                 {
@@ -311,11 +307,11 @@ namespace Banquet.Report
                     inch = dr["Inch"].ToString();
                 }
                
-                DataSet linen = new DataSet();
-                adap = new SqlDataAdapter("SELECT FUN_DAT,From_Time,To_Time,b.V_Name,Rate,Pax,Pax_Charge FROM POS_BNQ_Venue_TRN a, POS_BNQ_VENUE_MST b where a.Venue=b.V_Code and Flag='B' and a.REFNo='" + refno + "'", @global.conn);
-                adap.Fill(linen, "bnqVenue");
+                DataSet venues = new DataSet();
+                adap = new SqlDataAdapter("SELECT FUN_DAT,From_Time,To_Time,b.V_Name,Rate,Pax,Pax_Charge FROM POS_BNQ_Venue_TRN a, POS_BNQ_VENUE_MST b where a.Venue=b.V_Code and Flag='B' and a.REFNo='" + refno + "'", global.conn);
+                adap.Fill(venues, "bnqVenue");
                 int order = 0;
-                foreach (DataRow dr in linen.Tables[0].Rows)
+                foreach (DataRow dr in venues.Tables[0].Rows)
                 {
                     DataRow Sales = dtable.NewRow();
                     Sales["description"] = dr["V_Name"].ToString();
@@ -334,7 +330,7 @@ namespace Banquet.Report
                 }
 
                 DataSet acc = new DataSet();
-                adap = new SqlDataAdapter("SELECT QTY,b.A_NAME,Rate FROM POS_BNQ_ACC_TRN a, POS_BNQ_ACC_MST b where a.ACCCODE=b.A_Code and Flag='B' and a.REFNo='" + refno + "'", @global.conn);
+                adap = new SqlDataAdapter("SELECT QTY,b.A_NAME,Rate FROM POS_BNQ_ACC_TRN a, POS_BNQ_ACC_MST b where a.ACCCODE=b.A_Code and Flag='B' and a.REFNo='" + refno + "'", global.conn);
                 adap.Fill(acc, "bnqACC");
                 foreach (DataRow dr in acc.Tables[0].Rows)
                 {
@@ -348,7 +344,7 @@ namespace Banquet.Report
                 }
 
                 DataSet open = new DataSet();
-                adap = new SqlDataAdapter("SELECT QTY,b.O_NAME,Rate FROM POS_BNQ_OPEN_TRN a, POS_BNQ_OPEN_MST b where a.OPENCODE=b.O_Code and Flag='B' and a.REFNo='" + refno + "'", @global.conn);
+                adap = new SqlDataAdapter("SELECT QTY,b.O_NAME,Rate FROM POS_BNQ_OPEN_TRN a, POS_BNQ_OPEN_MST b where a.OPENCODE=b.O_Code and Flag='B' and a.REFNo='" + refno + "'", global.conn);
                 adap.Fill(open, "bnqOPEN");
                 foreach (DataRow dr in open.Tables[0].Rows)
                 {
@@ -363,19 +359,19 @@ namespace Banquet.Report
 
                 frmreport.SetDataSource(dtable);
 
-                DataSet tax = @global.GetDataset("select * from POS_BNQ_TAX_TRN a,POS_TAXCODE b where a.TAXCODE=b.ID and Bill_No='" + refno + "'", "tbl");
+                DataSet tax = global.GetDataset("select * from POS_BNQ_TAX_TRN a,POS_TAXCODE b where a.TAXCODE=b.ID and Bill_No='" + refno + "'", "tbl");
                 foreach (DataRow dr in tax.Tables[0].Rows)
                 {
-                    DataRow tot1 = dttax.NewRow();
-                    tot1["taxdesc"] = dr["TaxName"].ToString();
-                    tot1["dbltaxable"] = dr["TaxOnAmt"].ToString();
-                    tot1["dbltax"] = dr["TaxAmt"].ToString();
-                    dttax.Rows.Add(tot1);
+                    DataRow taxRow = dttax.NewRow();
+                    taxRow["taxdesc"] = dr["TaxName"].ToString();
+                    taxRow["dbltaxable"] = dr["TaxOnAmt"].ToString();
+                    taxRow["dbltax"] = dr["TaxAmt"].ToString();
+                    dttax.Rows.Add(taxRow);
                 }
                 frmreport.Subreports[1].SetDataSource(dttax);
 
 
-                adap = new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", @global.conn);
+                adap = new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", global.conn);
                 dsloc = new DataSet();
                 adap.Fill(dsloc);
 
@@ -390,7 +386,7 @@ namespace Banquet.Report
 
                 frmreport.Subreports[0].SetDataSource(dsloc.Tables[0]);
 
-                @global.objmain.showReportViewer(frmreport);
+                global.objmain.showReportViewer(frmreport);
 
             }
             else if (rpflag == "R")
@@ -401,35 +397,22 @@ namespace Banquet.Report
                 SqlDataAdapter adap;
                 string receiptno = "";
                 string receiptdate = "";
-                string buyername = "";
-                string billno = "";
-                string tranno = "";
                 string guestname = "";
                 string paymode = "";
                 string amount = "";
                 string remark = "";
-                DataSet ds = @global.GetDataset("select * from POS_BNQ_REC_TRN where REC_No='" + refno + "' ", "tbl");
+                DataSet ds = global.GetDataset("select * from POS_BNQ_REC_TRN where REC_No='" + refno + "' ", "tbl");
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
                     receiptno = dr["REC_NO"].ToString();
                     receiptdate = Convert.ToDateTime(dr["DT"]).ToString("dd/MM/yyyy");
-                    buyername = "";
-                    billno = "";
-                    tranno = "";
                     guestname = findguestname(dr["GCODE"].ToString());
                     paymode = findpaymentmode(dr["SETT_CODE"].ToString());
                     amount = Convert.ToDouble(dr["Amount"]).ToString("0.00");
                     remark = dr["Remark"].ToString();
-
-
-                    if (dr["TRN_Type"].ToString() == "B")
-                        tranno = dr["TRN_NO"].ToString();
-                    else
-                        billno = dr["TRN_NO"].ToString();
-
                 }
 
-                adap = new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", @global.conn);
+                adap = new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", global.conn);
                 dsloc = new DataSet();
                 adap.Fill(dsloc);
 
@@ -442,7 +425,7 @@ namespace Banquet.Report
                 frmreport.DataDefinition.FormulaFields["paymode"].Text = "'" + frmSalesReport.FormulaText(paymode) + "'";
                 frmreport.DataDefinition.FormulaFields["remark"].Text = "'" + frmSalesReport.FormulaText(remark) + "'";
 
-                @global.objmain.showReportViewer(frmreport);
+                global.objmain.showReportViewer(frmreport);
 
             }
         }
@@ -452,8 +435,8 @@ namespace Banquet.Report
             string res = "";
             SqlCommand cmd = new SqlCommand();
             cmd.CommandText = "select * from POS_ONLINE_MST where ID=@id and Flag='IN'";
-            cmd.Parameters.AddWithValue("@id", (object)inchcode ?? "");
-            cmd.Connection = @global.conn;
+            cmd.Parameters.AddWithValue("@id", inchcode ?? "");
+            cmd.Connection = global.conn;
             SqlDataReader dr = cmd.ExecuteReader();
             if (dr.Read())
             {
@@ -481,7 +464,7 @@ namespace Banquet.Report
                 string sql = "";
                 sql = "select a.REF_NO as [Reference No] ,b.GuestName as [Guest] from POS_BNQ_TRAN a left outer join POS_Guest b on a.GuestID=b.ID and b.Flag='B'   where TRN_TYP='E' and a.status='' ";
 
-                txtrefno.Text = @global.objmain.Help_MultiColumn(sql, colstosearch, colsheading, "Reference Number Help", 100, 300, colssize);
+                txtrefno.Text = global.objmain.Help_MultiColumn(sql, colstosearch, colsheading, "Reference Number Help", 100, 300, colssize);
             }
             if(rpflag=="O")
             {
@@ -498,7 +481,7 @@ namespace Banquet.Report
                 string sql = "";
                 sql = "select a.REF_NO as [Reference No],b.GuestName as [Guest] from POS_BNQ_TRAN a left outer join POS_Guest b on a.GuestID=b.ID and b.Flag='B'  where TRN_TYP='R' and a.status='' ";
 
-                txtrefno.Text = @global.objmain.Help_MultiColumn(sql, colstosearch, colsheading, "Reference Number Help", 100, 300, colssize);
+                txtrefno.Text = global.objmain.Help_MultiColumn(sql, colstosearch, colsheading, "Reference Number Help", 100, 300, colssize);
             }
             if (rpflag == "R")
             {
@@ -518,7 +501,7 @@ namespace Banquet.Report
                 string sql = "";
                 sql = "select a.REC_NO as[Receipt No],a.DT as [Date],b.GuestName as [Guest] from POS_BNQ_REC_TRN a left outer join POS_Guest b on a.GCode=b.ID and b.Flag='B' where  a.STS<>'C'";
 
-                txtrefno.Text = @global.objmain.Help_MultiColumn(sql, colstosearch, colsheading, "Reference Number Help", 100, 300, colssize);
+                txtrefno.Text = global.objmain.Help_MultiColumn(sql, colstosearch, colsheading, "Reference Number Help", 100, 300, colssize);
             }
             if (rpflag == "B")
             {
@@ -535,7 +518,7 @@ namespace Banquet.Report
                 string sql = "";
                 sql = "select a.REF_NO as [Reference No],b.GuestName as [Guest] from POS_BNQ_TRAN a left outer join POS_Guest b on a.GuestID=b.ID and b.Flag='B'  where TRN_TYP='B' and a.status='' ";
 
-                txtrefno.Text = @global.objmain.Help_MultiColumn(sql, colstosearch, colsheading, "Reference Number Help", 100, 300, colssize);
+                txtrefno.Text = global.objmain.Help_MultiColumn(sql, colstosearch, colsheading, "Reference Number Help", 100, 300, colssize);
 
             }
         }

@@ -114,8 +114,8 @@ namespace Banquet.Report
 
         private void bindvenue()
         {
-            DataSet dsassets = global.GetDataset("select V_Code,V_Name from POS_BNQ_VENUE_MST", "tbl");
-            cbovenue.DataSource = dsassets.Tables[0];
+            DataSet venues = global.GetDataset("select V_Code,V_Name from POS_BNQ_VENUE_MST", "tbl");
+            cbovenue.DataSource = venues.Tables[0];
             cbovenue.DisplayMember = "V_Name";
             cbovenue.ValueMember = "V_Code";
             // Binding a DataSource selects the first row. Clearing the text leaves the combo
@@ -125,8 +125,8 @@ namespace Banquet.Report
 
         private void bindfunction()
         {
-            DataSet dsassets = global.GetDataset("select F_Code,F_Name from POS_BNQ_FUNCTION_MST", "tbl");
-            cbofunction.DataSource = dsassets.Tables[0];
+            DataSet functions = global.GetDataset("select F_Code,F_Name from POS_BNQ_FUNCTION_MST", "tbl");
+            cbofunction.DataSource = functions.Tables[0];
             cbofunction.DisplayMember = "F_Name";
             // The filters read each combo's Text, the displayed name, and never its SelectedValue.
             // Venue and function are therefore matched on V_NAME and F_NAME.
