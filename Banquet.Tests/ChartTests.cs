@@ -11,17 +11,17 @@ namespace Banquet.Tests
         /// <summary>A booking, a cancelled booking and a prospectus on one venue on 14 March 2031.</summary>
         public ChartTests()
         {
-            Ui.Sql("delete from POS_BNQ_VENUE_MST where V_CODE='H5V1'");
-            Ui.Sql("insert into POS_BNQ_VENUE_MST(V_CODE,V_Name) values('H5V1','h5 Chart Venue')");
-            Ui.Sql("delete from POS_Guest where ID='H5G2'");
-            Ui.Sql("insert into POS_Guest(ID,GuestName,Flag) values('H5G2','h5 Chart Guest','B')");
-            foreach (string d in new[] { "H5CR1 R O", "H5CR2 R C", "H5CE1 E O" })
+            Ui.Sql("delete from POS_BNQ_VENUE_MST where V_CODE='CHV1'");
+            Ui.Sql("insert into POS_BNQ_VENUE_MST(V_CODE,V_Name) values('CHV1','Chart Venue')");
+            Ui.Sql("delete from POS_Guest where ID='CHG2'");
+            Ui.Sql("insert into POS_Guest(ID,GuestName,Flag) values('CHG2','Chart Guest','B')");
+            foreach (string d in new[] { "CHCR1 R O", "CHCR2 R C", "CHCE1 E O" })
             {
                 string[] p = d.Split(' ');
                 Ui.Sql("delete from POS_BNQ_TRAN where REF_NO=@p0", p[0]);
                 Ui.Sql("delete from POS_BNQ_VENUE_TRN where REFNO=@p0", p[0]);
-                Ui.Sql("insert into POS_BNQ_TRAN(REF_NO,TRN_TYP,DT,GuestID,STS) values(@p0,@p1,@p2,'H5G2',@p3)", p[0], p[1], new DateTime(2031, 3, 1), p[2]);
-                Ui.Sql("insert into POS_BNQ_VENUE_TRN(REFNO,FLAG,Venue,FUN_DAT,FROM_TIME,TO_TIME) values(@p0,@p1,'H5V1',@p2,'10:00','14:00')", p[0], p[1], new DateTime(2031, 3, 14));
+                Ui.Sql("insert into POS_BNQ_TRAN(REF_NO,TRN_TYP,DT,GuestID,STS) values(@p0,@p1,@p2,'CHG2',@p3)", p[0], p[1], new DateTime(2031, 3, 1), p[2]);
+                Ui.Sql("insert into POS_BNQ_VENUE_TRN(REFNO,FLAG,Venue,FUN_DAT,FROM_TIME,TO_TIME) values(@p0,@p1,'CHV1',@p2,'10:00','14:00')", p[0], p[1], new DateTime(2031, 3, 14));
             }
         }
 
@@ -30,7 +30,7 @@ namespace Banquet.Tests
         {
             f.Show();
             Ui.Get<DateTimePicker>(f, "dtpMonth").Value = new DateTime(2031, 3, 20);
-            DataGridViewRow row = Ui.Get<DataGridView>(f, "grdChart").Rows.Cast<DataGridViewRow>().Single(r => (string)r.HeaderCell.Value == "h5 Chart Venue");
+            DataGridViewRow row = Ui.Get<DataGridView>(f, "grdChart").Rows.Cast<DataGridViewRow>().Single(r => (string)r.HeaderCell.Value == "Chart Venue");
             f.Close();
             return Convert.ToString(row.Cells[14].Value);
         }
@@ -38,13 +38,13 @@ namespace Banquet.Tests
         [Fact]
         public void ReservationChartShowsABookingOnItsVenueAndDayButNotACancelledOne()
         {
-            Assert.Equal("H5CR1 h5 Chart Guest", Day14(new frmReservationChart()));
+            Assert.Equal("CHCR1 Chart Guest", Day14(new frmReservationChart()));
         }
 
         [Fact]
         public void ProspectusChartShowsProspectusesAndNotBookings()
         {
-            Assert.Equal("H5CE1 h5 Chart Guest", Day14(new frmfpchart()));
+            Assert.Equal("CHCE1 Chart Guest", Day14(new frmfpchart()));
         }
 
         [Fact]

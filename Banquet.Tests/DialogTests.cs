@@ -9,7 +9,7 @@ namespace Banquet.Tests
     [Collection("db")]
     public class DialogTests
     {
-        static readonly string tag = "h3d" + DateTime.Now.Ticks % 1000000;
+        static readonly string tag = "dlg" + DateTime.Now.Ticks % 1000000;
 
         /// <summary>
         /// Adds a row as a user does: shows the grid's tab, clicks into the grid and the screen's New
@@ -49,7 +49,8 @@ namespace Banquet.Tests
         [Fact]
         public void PickListOpensWithItsHeadingsSearchNarrowsAndReturnsChosenKeyOrEmptyOnEsc()
         {
-            string a = Guest(tag + " Anand"), b = Guest(tag + " Bela");
+            Guest(tag + " Anand");
+            string bela = Guest(tag + " Bela");
             Guest("other " + DateTime.Now.Ticks);
             int all = 0, narrowed = 0;
             var err = new Exception[1];
@@ -66,7 +67,7 @@ namespace Banquet.Tests
             }, err));
             Assert.Null(err[0]);
             Assert.Equal("Guest ID|Guest Name", headings);
-            Assert.Equal(b, picked);
+            Assert.Equal(bela, picked);
             Assert.Equal(2, narrowed);
             Assert.True(all > 2);
             Ui.Run(() => picked = global.objmain.Help_TwoColumn("POS_Guest", "ID", "GuestName", "Guest ID", "Guest Name", "Guest Help", 100, 100, "flag='B'"),

@@ -10,19 +10,19 @@ namespace Banquet.Tests
     [Collection("db")]
     public class DocumentTests
     {
-        readonly string s = Guid.NewGuid().ToString("N").Substring(0, 8);
+        readonly string suffix = Guid.NewGuid().ToString("N").Substring(0, 8);
         readonly string tax, hall, lawn, func, menu, guest, acc, item;
 
         public DocumentTests(DbFixture db)
         {
-            tax = Key("insert into pos_taxstru(taxstruname) values(@p0) returning id", "h4tax" + s);
-            hall = Key("insert into pos_bnq_venue_mst(v_name, v_rate, taxstru) values(@p0, 5000, @p1) returning v_code", "h4hall" + s, tax);
-            lawn = Key("insert into pos_bnq_venue_mst(v_name, v_rate, taxstru) values(@p0, 3000, @p1) returning v_code", "h4lawn" + s, tax);
-            func = Key("insert into pos_bnq_function_mst(f_name) values(@p0) returning f_code", "h4wedding" + s);
-            menu = Key("insert into pos_bnq_menu_mst(name, itemcode) values(@p0, 'x') returning name", "h4menu" + s);
-            guest = Key("insert into pos_guest(guestname) values(@p0) returning id", "h4guest" + s);
-            acc = Key("insert into pos_bnq_acc_mst(a_name, a_rate, taxstru) values(@p0, 150, @p1) returning a_code", "h4chair" + s, tax);
-            item = Key("insert into pos_bnq_open_mst(o_name, o_rate, taxstru) values(@p0, 80, @p1) returning o_code", "h4cake" + s, tax);
+            tax = Key("insert into pos_taxstru(taxstruname) values(@p0) returning id", "tax" + suffix);
+            hall = Key("insert into pos_bnq_venue_mst(v_name, v_rate, taxstru) values(@p0, 5000, @p1) returning v_code", "hall" + suffix, tax);
+            lawn = Key("insert into pos_bnq_venue_mst(v_name, v_rate, taxstru) values(@p0, 3000, @p1) returning v_code", "lawn" + suffix, tax);
+            func = Key("insert into pos_bnq_function_mst(f_name) values(@p0) returning f_code", "wedding" + suffix);
+            menu = Key("insert into pos_bnq_menu_mst(name, itemcode) values(@p0, 'x') returning name", "menu" + suffix);
+            guest = Key("insert into pos_guest(guestname) values(@p0) returning id", "guest" + suffix);
+            acc = Key("insert into pos_bnq_acc_mst(a_name, a_rate, taxstru) values(@p0, 150, @p1) returning a_code", "chair" + suffix, tax);
+            item = Key("insert into pos_bnq_open_mst(o_name, o_rate, taxstru) values(@p0, 80, @p1) returning o_code", "cake" + suffix, tax);
         }
 
         static string Key(string sql, params object[] args) { return Ui.Scalar(sql, args).ToString(); }
@@ -106,7 +106,7 @@ namespace Banquet.Tests
 
             Ui.Run(() => Ui.Call(f, "btnDocHelp_Click"), Pick(no));
             Assert.Equal(no, Get<Label>(f, "lblDocNo").Text);
-            Assert.Equal("h4guest" + s, Get<Label>(f, "lblGuestName").Text);
+            Assert.Equal("guest" + suffix, Get<Label>(f, "lblGuestName").Text);
             Assert.Equal("Tentative", Get<ComboBox>(f, "cbostatus").Text);
             Assert.Equal(3, Get<DataGridView>(f, "grdvenue").Rows.Count);
             Assert.Equal("450.00", Get<DataGridView>(f, "grdacc").Rows[0].Cells[3].Value);
@@ -118,20 +118,20 @@ namespace Banquet.Tests
         {
             frmBooking f = Open<frmBooking>();
             Fill(f, "Confirm");
-            Get<TextBox>(f, "txtnote1").Text = "h4 stage decor";
+            Get<TextBox>(f, "txtnote1").Text = "stage decor";
             string no = Save(f);
-            Assert.Equal("h4 stage decor", Ui.Scalar("select note1 from pos_bnq_res_note where ref_no=@p0", no));
+            Assert.Equal("stage decor", Ui.Scalar("select note1 from pos_bnq_res_note where ref_no=@p0", no));
             string next = global.FindNextRefNo("Res_No");
 
             Ui.Run(() => Ui.Call(f, "btnDocHelp_Click"), Pick(no));
-            Assert.Equal("h4 stage decor", Get<TextBox>(f, "txtnote1").Text);
-            Get<TextBox>(f, "txtnote1").Text = "h4 no decor";
+            Assert.Equal("stage decor", Get<TextBox>(f, "txtnote1").Text);
+            Get<TextBox>(f, "txtnote1").Text = "no decor";
             AddVenue(f, hall, 7);
             Assert.Equal(no, Save(f));
             Assert.Equal(next, global.FindNextRefNo("Res_No"));
             Assert.Equal(3, Count("pos_bnq_venue_trn", no, "R"));
             Assert.Equal(1, Count("pos_bnq_acc_trn", no, "R"));
-            Assert.Equal("h4 no decor", Ui.Scalar("select string_agg(note1, ',') from pos_bnq_res_note where ref_no=@p0", no));
+            Assert.Equal("no decor", Ui.Scalar("select string_agg(note1, ',') from pos_bnq_res_note where ref_no=@p0", no));
             f.Dispose();
         }
 

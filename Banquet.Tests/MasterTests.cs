@@ -9,7 +9,7 @@ namespace Banquet.Tests
     [Collection("db")]
     public class MasterTests
     {
-        static readonly string tag = "h3m" + DateTime.Now.Ticks % 1000000;
+        static readonly string tag = "mst" + DateTime.Now.Ticks % 1000000;
 
         /// <summary>Shows the master, types the rows into its grid editors (one array per grid) and saves.</summary>
         static System.Collections.Generic.List<string> Enter(Main.frmMaster frm, params string[][] rows)
