@@ -1,3 +1,4 @@
+using System.Linq;
 using Main;
 
 namespace Banquet
@@ -20,7 +21,7 @@ namespace Banquet
                 new MasterColumn("City", "City", "combo", "select ID,City from POS_Geography where flag='T'", 110),
                 new MasterColumn("State", "State", "text", null, 100), new MasterColumn("Phone", "Phone", "text", null, 100),
                 new MasterColumn("Email", "Email"), new MasterColumn("GSTIN_NO", "GSTIN", "text", null, 120) };
-            return new MasterGrid(title, "POS_Guest", "ID", "Flag", flag, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(cols, more)));
+            return new MasterGrid(title, "POS_Guest", "ID", "Flag", flag, cols.Concat(more).ToArray());
         }
     }
 }

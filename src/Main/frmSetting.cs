@@ -28,7 +28,7 @@ namespace Main
             {
                 string key = settings[i, 0];
                 Control input = i < 6 ? new TextBox { PasswordChar = key == "SqlPwd" ? '*' : '\0' } : (Control)new ComboBox();
-                if (input is ComboBox) ((ComboBox)input).Items.AddRange(colours);
+                if (input is ComboBox box) box.Items.AddRange(colours);
                 input.SetBounds(i / 9 * 380 + 150, i % 9 * 30, 220, 22);
                 input.Text = Banquet.global.objmain.GetSetting(key);
                 pnlFields.Controls.Add(new Label { Text = settings[i, 1], BackColor = Color.Transparent, Bounds = new Rectangle(i / 9 * 380, i % 9 * 30 + 3, 145, 20) });

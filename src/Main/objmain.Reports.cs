@@ -7,7 +7,7 @@ namespace Main
 {
     public partial class objmain
     {
-        /// <summary>Shows the report in a modal window holding the stand-in's viewer control.</summary>
+        /// <summary>Shows the report in a modal window holding a CrystalReportViewer.</summary>
         public void showReportViewer(ReportDocument report)
         {
             using (Form frm = new Form())

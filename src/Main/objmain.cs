@@ -11,8 +11,9 @@ using System.Windows.Forms;
 namespace Main
 {
     /// <summary>
-    /// The program's support library, written from its callers in Banquet. Settings live in the
-    /// program's config file (Banquet.exe.config) and are edited by ShowConfig.
+    /// The program's support library: settings, theme colours, tax and round-off, pick lists,
+    /// master screens and the report viewer. Settings live in the program's config file
+    /// (Banquet.exe.config) and are edited by ShowConfig.
     /// </summary>
     public partial class objmain
     {

@@ -41,7 +41,7 @@ sealed class Session(TcpClient client, int pgPort)
                 while (tds.Read(out byte type, out byte status) is { } msg)
                 {
                     if ((status & 0x08) != 0 && inTx) { Sql("ROLLBACK"); inTx = false; } // RESETCONNECTION
-                    var w = new W();
+                    var w = new TdsWriter();
                     bool keep = true;
                     switch (type)
                     {
@@ -50,10 +50,10 @@ sealed class Session(TcpClient client, int pgPort)
                         case 0x01: Batch(msg, w); break;
                         case 0x03: Rpc(msg, w); break;
                         case 0x0E: TransactionManager(msg, w); break;
-                        case 0x06: Tok.Done(w, Tok.DoneTok, Tok.Attn); break;
+                        case 0x06: Tokens.Done(w, Tokens.DoneTok, Tokens.Attn); break;
                         default:
-                            Tok.Error(w, $"TDS packet type {type} is not supported by the SQL Server stand-in");
-                            Tok.Done(w, Tok.DoneTok, Tok.Err);
+                            Tokens.Error(w, $"TDS packet type {type} is not supported by the SQL Server stand-in");
+                            Tokens.Done(w, Tokens.DoneTok, Tokens.Err);
                             break;
                     }
                     tds.Send(4, w.ToArray());
@@ -65,7 +65,7 @@ sealed class Session(TcpClient client, int pgPort)
         finally { pg?.Dispose(); }
     }
 
-    void PreLogin(W w)
+    void PreLogin(TdsWriter w)
     {
         // Options: VERSION, ENCRYPTION = ENCRYPT_NOT_SUP, INSTOPT = ok, MARS = off.
         (byte id, byte[] data)[] opts = [(0, [11, 0, 0, 0, 0, 0]), (1, [2]), (2, [0]), (4, [0])];
@@ -79,9 +79,9 @@ sealed class Session(TcpClient client, int pgPort)
         foreach (var (_, data) in opts) w.Bytes(data);
     }
 
-    bool Login(byte[] m, W w)
+    bool Login(byte[] m, TdsWriter w)
     {
-        var r = new R(m, 4);
+        var r = new TdsReader(m, 4);
         uint tdsVersion = r.U32();
         int packetSize = r.I32();
         string Field(int at) => Encoding.Unicode.GetString(m, BitConverter.ToUInt16(m, at), BitConverter.ToUInt16(m, at + 2) * 2);
@@ -101,34 +101,34 @@ sealed class Session(TcpClient client, int pgPort)
         }
         catch (Exception e)
         {
-            Tok.Error(w, Message(e), 18456, 14);
-            Tok.Done(w, Tok.DoneTok, Tok.Err);
+            Tokens.Error(w, Message(e), 18456, 14);
+            Tokens.Done(w, Tokens.DoneTok, Tokens.Err);
             return false;
         }
         if (packetSize >= 512) tds.PacketSize = packetSize;
-        Tok.EnvStr(w, 1, pg.Database, "master");
-        Tok.EnvBin(w, 7, Tok.Collation, []);
+        Tokens.EnvStr(w, 1, pg.Database, "master");
+        Tokens.EnvBin(w, 7, Tokens.Collation, []);
         // LOGINACK: interface SQL_TSQL, TDS 7.4 (what the corefx-based Mono 6.8 client asks for), version 11.0.
         w.Token(0xAD, t => t.U8(1).Bytes([0x74, 0x00, 0x00, 0x04]).BVarChar("Microsoft SQL Server").Bytes([11, 0, 0, 0]));
-        Tok.EnvStr(w, 4, tds.PacketSize.ToString(CultureInfo.InvariantCulture), "4096");
-        Tok.Done(w, Tok.DoneTok, 0);
+        Tokens.EnvStr(w, 4, tds.PacketSize.ToString(CultureInfo.InvariantCulture), "4096");
+        Tokens.Done(w, Tokens.DoneTok, 0);
         return true;
     }
 
-    void Batch(byte[] m, W w)
+    void Batch(byte[] m, TdsWriter w)
     {
-        var r = new R(m);
+        var r = new TdsReader(m);
         r.SkipAllHeaders();
         var stmts = SqlText.Rewrite(Encoding.Unicode.GetString(m, r.Pos, m.Length - r.Pos), null);
-        if (stmts.Count == 0) Tok.Done(w, Tok.DoneTok, 0);
-        else RunAll(stmts, w, Tok.DoneTok);
+        if (stmts.Count == 0) Tokens.Done(w, Tokens.DoneTok, 0);
+        else RunAll(stmts, w, Tokens.DoneTok);
     }
 
     sealed record Param(string Name, byte Status, object? Value);
 
-    void Rpc(byte[] m, W w)
+    void Rpc(byte[] m, TdsWriter w)
     {
-        var r = new R(m);
+        var r = new TdsReader(m);
         r.SkipAllHeaders();
         int nameLen = r.U16();
         string name = nameLen != 0xFFFF ? r.Str(nameLen) : r.U16() == 10 ? "sp_executesql" : "unsupported procedure id";
@@ -137,19 +137,19 @@ sealed class Session(TcpClient client, int pgPort)
         bool ok;
         try
         {
-            while (!r.End) ps.Add(new Param(r.BVarChar(), r.U8(), Tok.ReadParam(r)));
+            while (!r.End) ps.Add(new Param(r.BVarChar(), r.U8(), Tokens.ReadParam(r)));
         }
         catch (Exception e)
         {
-            Tok.Error(w, Message(e));
-            Tok.Done(w, Tok.DoneProc, Tok.Err);
+            Tokens.Error(w, Message(e));
+            Tokens.Done(w, Tokens.DoneProc, Tokens.Err);
             return;
         }
         if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
         {
             var args = new Dictionary<string, object?>(StringComparer.OrdinalIgnoreCase);
             foreach (var p in ps.Skip(2)) args[p.Name] = p.Value;
-            ok = RunAll(SqlText.Rewrite((string?)ps[0].Value ?? "", args), w, Tok.DoneInProc);
+            ok = RunAll(SqlText.Rewrite((string?)ps[0].Value ?? "", args), w, Tokens.DoneInProc);
             w.U8(0x79).I32(0);
         }
         else
@@ -161,7 +161,7 @@ sealed class Session(TcpClient client, int pgPort)
             string call = $"select * from {fn}({string.Join(", ", inArgs)})";
             if (!ps.Any(p => (p.Status & 1) != 0))
             {
-                ok = RunAll([call], w, Tok.DoneInProc);
+                ok = RunAll([call], w, Tokens.DoneInProc);
                 w.U8(0x79).I32(0);
             }
             else
@@ -178,50 +178,50 @@ sealed class Session(TcpClient client, int pgPort)
                         string pn = ps[i].Name.TrimStart('@');
                         int ci = Array.FindIndex(cols, c => c.Name.Equals(pn, StringComparison.OrdinalIgnoreCase));
                         if (ci < 0 && cols.Length == 1) ci = 0;
-                        if (ci < 0) Tok.ReturnValue(w, i, ps[i].Name, new Col(pn, Kind.Str, 0), null);
-                        else Tok.ReturnValue(w, i, ps[i].Name, cols[ci], rows.Count > 0 ? rows[0][ci] : null);
+                        if (ci < 0) Tokens.ReturnValue(w, i, ps[i].Name, new Col(pn, Kind.Str, 0), null);
+                        else Tokens.ReturnValue(w, i, ps[i].Name, cols[ci], rows.Count > 0 ? rows[0][ci] : null);
                     }
                     ok = true;
                 }
                 catch (Exception e)
                 {
-                    Tok.Error(w, Message(e));
+                    Tokens.Error(w, Message(e));
                     ok = false;
                 }
             }
         }
-        Tok.Done(w, Tok.DoneProc, ok ? 0 : Tok.Err);
+        Tokens.Done(w, Tokens.DoneProc, ok ? 0 : Tokens.Err);
     }
 
     /// <summary>Runs statements in order; stops at the first error. Returns false after an error.</summary>
-    bool RunAll(List<string> stmts, W w, byte doneTok)
+    bool RunAll(List<string> stmts, TdsWriter w, byte doneTok)
     {
-        bool proc = doneTok == Tok.DoneInProc;
+        bool proc = doneTok == Tokens.DoneInProc;
         for (int i = 0; i < stmts.Count; i++)
         {
-            int more = proc || i < stmts.Count - 1 ? Tok.More : 0;
+            int more = proc || i < stmts.Count - 1 ? Tokens.More : 0;
             try
             {
                 var (cols, rows, affected) = Query(stmts[i]);
-                var o = new W();
+                var o = new TdsWriter();
                 if (cols != null)
                 {
-                    Tok.ColMetadata(o, cols);
-                    foreach (var row in rows) Tok.Row(o, cols, row);
-                    Tok.Done(o, doneTok, Tok.Count | more, 0xC1, rows.Count);
+                    Tokens.ColMetadata(o, cols);
+                    foreach (var row in rows) Tokens.Row(o, cols, row);
+                    Tokens.Done(o, doneTok, Tokens.Count | more, 0xC1, rows.Count);
                 }
                 else if (affected >= 0)
                 {
                     string kw = stmts[i].TrimStart().Split(' ', '\t', '\r', '\n')[0].ToLowerInvariant();
-                    Tok.Done(o, doneTok, Tok.Count | more, kw == "update" ? 0xC5 : kw == "delete" ? 0xC4 : 0xC3, affected);
+                    Tokens.Done(o, doneTok, Tokens.Count | more, kw == "update" ? 0xC5 : kw == "delete" ? 0xC4 : 0xC3, affected);
                 }
-                else Tok.Done(o, doneTok, more);
+                else Tokens.Done(o, doneTok, more);
                 w.Append(o);
             }
             catch (Exception e)
             {
-                Tok.Error(w, Message(e));
-                Tok.Done(w, doneTok, Tok.Err | (proc ? Tok.More : 0));
+                Tokens.Error(w, Message(e));
+                Tokens.Done(w, doneTok, Tokens.Err | (proc ? Tokens.More : 0));
                 return false;
             }
         }
@@ -295,9 +295,9 @@ sealed class Session(TcpClient client, int pgPort)
         _ => Convert.ToString(rd.GetValue(i), CultureInfo.InvariantCulture),
     };
 
-    void TransactionManager(byte[] m, W w)
+    void TransactionManager(byte[] m, TdsWriter w)
     {
-        var r = new R(m);
+        var r = new TdsReader(m);
         r.SkipAllHeaders();
         int req = r.U16();
         try
@@ -307,26 +307,26 @@ sealed class Session(TcpClient client, int pgPort)
                 case 5: // TM_BEGIN_XACT
                     Sql("BEGIN");
                     inTx = true;
-                    Tok.EnvBin(w, 8, BitConverter.GetBytes(++txId), []);
+                    Tokens.EnvBin(w, 8, BitConverter.GetBytes(++txId), []);
                     break;
                 case 7: case 8: // TM_COMMIT_XACT, TM_ROLLBACK_XACT (named rollback = to savepoint)
                     string name = r.BVarChar();
                     if (req == 8 && name.Length > 0) { Sql($"ROLLBACK TO SAVEPOINT \"{name}\""); break; }
                     Sql(req == 7 ? "COMMIT" : "ROLLBACK");
                     inTx = false;
-                    Tok.EnvBin(w, req == 7 ? 9 : 10, [], BitConverter.GetBytes(txId));
+                    Tokens.EnvBin(w, req == 7 ? 9 : 10, [], BitConverter.GetBytes(txId));
                     break;
                 case 9: // TM_SAVE_XACT
                     Sql($"SAVEPOINT \"{r.BVarChar()}\"");
                     break;
                 default: throw new NotSupportedException($"transaction manager request {req} is not supported");
             }
-            Tok.Done(w, Tok.DoneTok, 0);
+            Tokens.Done(w, Tokens.DoneTok, 0);
         }
         catch (Exception e)
         {
-            Tok.Error(w, Message(e));
-            Tok.Done(w, Tok.DoneTok, Tok.Err);
+            Tokens.Error(w, Message(e));
+            Tokens.Done(w, Tokens.DoneTok, Tokens.Err);
         }
     }
 

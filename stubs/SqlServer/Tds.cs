@@ -54,7 +54,7 @@ sealed class TdsStream(Stream s)
 }
 
 /// <summary>Little-endian reader over one request message.</summary>
-sealed class R(byte[] b, int pos = 0)
+sealed class TdsReader(byte[] b, int pos = 0)
 {
     public int Pos = pos;
     public bool End => Pos >= b.Length;
@@ -72,21 +72,21 @@ sealed class R(byte[] b, int pos = 0)
 }
 
 /// <summary>Little-endian writer for the reply token stream.</summary>
-sealed class W
+sealed class TdsWriter
 {
     readonly MemoryStream m = new();
-    public W U8(int v) { m.WriteByte((byte)v); return this; }
-    public W U16(int v) { Span<byte> t = stackalloc byte[2]; BinaryPrimitives.WriteUInt16LittleEndian(t, (ushort)v); m.Write(t); return this; }
-    public W I32(int v) { Span<byte> t = stackalloc byte[4]; BinaryPrimitives.WriteInt32LittleEndian(t, v); m.Write(t); return this; }
-    public W I64(long v) { Span<byte> t = stackalloc byte[8]; BinaryPrimitives.WriteInt64LittleEndian(t, v); m.Write(t); return this; }
-    public W F64(double v) => I64(BitConverter.DoubleToInt64Bits(v));
-    public W Bytes(byte[] v) { m.Write(v); return this; }
-    public W BVarChar(string s) => U8(s.Length).Bytes(Encoding.Unicode.GetBytes(s));
-    public W UsVarChar(string s) => U16(s.Length).Bytes(Encoding.Unicode.GetBytes(s));
-    public W Append(W o) => Bytes(o.ToArray());
+    public TdsWriter U8(int v) { m.WriteByte((byte)v); return this; }
+    public TdsWriter U16(int v) { Span<byte> t = stackalloc byte[2]; BinaryPrimitives.WriteUInt16LittleEndian(t, (ushort)v); m.Write(t); return this; }
+    public TdsWriter I32(int v) { Span<byte> t = stackalloc byte[4]; BinaryPrimitives.WriteInt32LittleEndian(t, v); m.Write(t); return this; }
+    public TdsWriter I64(long v) { Span<byte> t = stackalloc byte[8]; BinaryPrimitives.WriteInt64LittleEndian(t, v); m.Write(t); return this; }
+    public TdsWriter F64(double v) => I64(BitConverter.DoubleToInt64Bits(v));
+    public TdsWriter Bytes(byte[] v) { m.Write(v); return this; }
+    public TdsWriter BVarChar(string s) => U8(s.Length).Bytes(Encoding.Unicode.GetBytes(s));
+    public TdsWriter UsVarChar(string s) => U16(s.Length).Bytes(Encoding.Unicode.GetBytes(s));
+    public TdsWriter Append(TdsWriter o) => Bytes(o.ToArray());
     public byte[] ToArray() => m.ToArray();
     /// <summary>A token whose body is preceded by a USHORT length.</summary>
-    public W Token(byte tok, Action<W> body) { var t = new W(); body(t); var a = t.ToArray(); return U8(tok).U16(a.Length).Bytes(a); }
+    public TdsWriter Token(byte tok, Action<TdsWriter> body) { var t = new TdsWriter(); body(t); var a = t.ToArray(); return U8(tok).U16(a.Length).Bytes(a); }
 }
 
 enum Kind { Int, Float, Bit, Date, Str }
@@ -94,7 +94,7 @@ enum Kind { Int, Float, Bit, Date, Str }
 /// <summary>One result column as sent to the client. Len: bytes for INTN; -1 marks NVARCHAR(MAX) (PLP).</summary>
 sealed record Col(string Name, Kind Kind, int Len);
 
-static class Tok
+static class Tokens
 {
     /// <summary>SQL_Latin1_General_CP1_CI_AS.</summary>
     public static readonly byte[] Collation = [0x09, 0x04, 0xD0, 0x00, 0x34];
@@ -102,34 +102,34 @@ static class Tok
     public const byte DoneTok = 0xFD, DoneProc = 0xFE, DoneInProc = 0xFF;
     static readonly DateTime Epoch = new(1900, 1, 1);
 
-    public static void Done(W w, byte tok, int status, int cmd = 0, long count = 0) => w.U8(tok).U16(status).U16(cmd).I64(count);
+    public static void Done(TdsWriter w, byte tok, int status, int cmd = 0, long count = 0) => w.U8(tok).U16(status).U16(cmd).I64(count);
 
-    public static void Error(W w, string msg, int number = 50000, int cls = 16) =>
+    public static void Error(TdsWriter w, string msg, int number = 50000, int cls = 16) =>
         w.Token(0xAA, t => t.I32(number).U8(1).U8(cls).UsVarChar(msg).BVarChar("SqlServerStandIn").BVarChar("").I32(1));
 
-    public static void EnvStr(W w, int type, string nv, string ov) => w.Token(0xE3, t => t.U8(type).BVarChar(nv).BVarChar(ov));
-    public static void EnvBin(W w, int type, byte[] nv, byte[] ov) => w.Token(0xE3, t => t.U8(type).U8(nv.Length).Bytes(nv).U8(ov.Length).Bytes(ov));
+    public static void EnvStr(TdsWriter w, int type, string nv, string ov) => w.Token(0xE3, t => t.U8(type).BVarChar(nv).BVarChar(ov));
+    public static void EnvBin(TdsWriter w, int type, byte[] nv, byte[] ov) => w.Token(0xE3, t => t.U8(type).U8(nv.Length).Bytes(nv).U8(ov.Length).Bytes(ov));
 
-    public static void ColMetadata(W w, Col[] cols)
+    public static void ColMetadata(TdsWriter w, Col[] cols)
     {
         w.U8(0x81).U16(cols.Length);
         foreach (var c in cols) { w.I32(0).U16(1); TypeInfo(w, c); w.BVarChar(c.Name); }
     }
 
-    public static void Row(W w, Col[] cols, object?[] row)
+    public static void Row(TdsWriter w, Col[] cols, object?[] row)
     {
         w.U8(0xD1);
         for (int i = 0; i < cols.Length; i++) Value(w, cols[i], row[i]);
     }
 
-    public static void ReturnValue(W w, int ordinal, string name, Col c, object? v)
+    public static void ReturnValue(TdsWriter w, int ordinal, string name, Col c, object? v)
     {
         w.U8(0xAC).U16(ordinal).BVarChar(name).U8(1).I32(0).U16(1);
         TypeInfo(w, c);
         Value(w, c, v);
     }
 
-    static void TypeInfo(W w, Col c)
+    static void TypeInfo(TdsWriter w, Col c)
     {
         switch (c.Kind)
         {
@@ -141,7 +141,7 @@ static class Tok
         }
     }
 
-    static void Value(W w, Col c, object? v)
+    static void Value(TdsWriter w, Col c, object? v)
     {
         if (c.Kind == Kind.Str)
         {
@@ -173,7 +173,7 @@ static class Tok
     }
 
     /// <summary>Reads one RPC parameter's TYPE_INFO and value into a CLR value (null for NULL).</summary>
-    public static object? ReadParam(R r)
+    public static object? ReadParam(TdsReader r)
     {
         byte t = r.U8();
         switch (t)
@@ -241,9 +241,9 @@ static class Tok
         }
     }
 
-    static decimal Money(R r, int len) => len == 4 ? r.I32() / 10000m : ((long)r.I32() << 32 | r.U32()) / 10000m;
+    static decimal Money(TdsReader r, int len) => len == 4 ? r.I32() / 10000m : ((long)r.I32() << 32 | r.U32()) / 10000m;
 
-    static DateTime DateTime8(R r)
+    static DateTime DateTime8(TdsReader r)
     {
         int days = r.I32();
         uint ticks = r.U32();
