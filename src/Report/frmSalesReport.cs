@@ -162,6 +162,8 @@ namespace Banquet.Report
             {
                 // Every recognised flag replaces this instance with its own typed report.
                 ReportDocument crp = new ReportDocument();
+                string fromDate = dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
+                string toDate = dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
 
                 if (rpflag == "S")
                 {
@@ -192,7 +194,7 @@ namespace Banquet.Report
                     // becomes cdate('2024/03/05'), with "/" whatever the machine's date separator.
                     // When From is later than To, no records match. Unlike the tax report, the
                     // sales report also requires POS_GUEST.Flag to be 'B'.
-                    crp.RecordSelectionFormula = "{POS_GUEST.Flag}='B'  and {POS_BNQ_Tran.TRN_TYP}='B' and  {POS_BNQ_Tran.STS}<>'C' and {POS_BNQ_Tran.DT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_Tran.DT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    crp.RecordSelectionFormula = "{POS_GUEST.Flag}='B'  and {POS_BNQ_Tran.TRN_TYP}='B' and  {POS_BNQ_Tran.STS}<>'C' and {POS_BNQ_Tran.DT}>=cdate('" + fromDate + "') and {POS_BNQ_Tran.DT}<=cdate('" + toDate + "')";
 
                     // A formula field's text is itself a formula, so the header must be a quoted
                     // string literal. The field name must exist in the report: it is "header" here
@@ -224,7 +226,7 @@ namespace Banquet.Report
 
                     // This is the same transaction filter as the sales report without the
                     // guest-flag condition. Status 'C' is excluded here too.
-                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.TRN_TYP}='B' and  {POS_BNQ_Tran.STS}<>'C' and {POS_BNQ_Tran.DT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_Tran.DT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.TRN_TYP}='B' and  {POS_BNQ_Tran.STS}<>'C' and {POS_BNQ_Tran.DT}>=cdate('" + fromDate + "') and {POS_BNQ_Tran.DT}<=cdate('" + toDate + "')";
 
                     crp.DataDefinition.FormulaFields["header"].Text = "'Tax Collection Report from " + dateTimePicker1.Value.ToString("dd/MM/yyyy") + " to " + dateTimePicker2.Value.ToString("dd/MM/yyyy") + "'";
 
@@ -253,7 +255,7 @@ namespace Banquet.Report
 
                     // Receipts are filtered on POS_BNQ_REC_Trn, not POS_BNQ_Tran, and rows with
                     // status 'C' are excluded.
-                    crp.RecordSelectionFormula = "{POS_BNQ_REC_Trn.STS}<>'C' and {POS_BNQ_REC_Trn.DT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_REC_Trn.DT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    crp.RecordSelectionFormula = "{POS_BNQ_REC_Trn.STS}<>'C' and {POS_BNQ_REC_Trn.DT}>=cdate('" + fromDate + "') and {POS_BNQ_REC_Trn.DT}<=cdate('" + toDate + "')";
 
                     crp.DataDefinition.FormulaFields["hd"].Text = "'Receipt Report(Detail) from " + dateTimePicker1.Value.ToString("dd/MM/yyyy") + " to " + dateTimePicker2.Value.ToString("dd/MM/yyyy") + "'";
 
@@ -307,16 +309,16 @@ namespace Banquet.Report
                                 // The range is on FUN_DAT, the function date, not the transaction
                                 // date DT used by the sales and tax reports.
                                 if (cbostatus.Text == "")
-                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                                 else
-                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                             }
                             else
                             {
                                 if (cbostatus.Text == "")
-                                    crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                                 else
-                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                             }
                         }
                         else
@@ -324,16 +326,16 @@ namespace Banquet.Report
                             if (cbofunction.Text == "")
                             {
                                 if (cbostatus.Text == "")
-                                    crp.RecordSelectionFormula = "{POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                                 else
-                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                             }
                             else
                             {
                                 if (cbostatus.Text == "")
-                                    crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                                 else
-                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                    crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='E' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                             }
                         }
 
@@ -388,16 +390,16 @@ namespace Banquet.Report
                         if (cbofunction.Text == "")
                         {
                             if (cbostatus.Text == "")
-                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                             else
-                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                         }
                         else
                         {
                             if (cbostatus.Text == "")
-                                crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                             else
-                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                         }
                     }
                     else
@@ -405,16 +407,16 @@ namespace Banquet.Report
                         if (cbofunction.Text == "")
                         {
                             if (cbostatus.Text == "")
-                                crp.RecordSelectionFormula = "{POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                             else
-                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                         }
                         else
                         {
                             if (cbostatus.Text == "")
-                                crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                             else
-                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + dateTimePicker1.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + dateTimePicker2.Value.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                                crp.RecordSelectionFormula = "{POS_BNQ_Tran.STS}='" + sts + "' and {POS_BNQ_FUNCTION_MST.F_NAME}='" + FormulaText(cbofunction.Text) + "' and {POS_BNQ_VENUE_MST.V_NAME}='" + FormulaText(cbovenue.Text) + "' and {POS_BNQ_Tran.TRN_TYP}='R' and {POS_BNQ_VENUE_Trn.FUN_DAT}>=cdate('" + fromDate + "') and {POS_BNQ_VENUE_Trn.FUN_DAT}<=cdate('" + toDate + "')";
                         }
                     }
 
